@@ -16,7 +16,7 @@ using System.Drawing.Printing;
 
 namespace Selrivan
 {
-	public class Asiakas : Form
+	public partial class Asiakas : Form
 	{
 		/// <summary>
 		/// Index of the next table row to print; it survives between PrintPage calls so each page
@@ -540,6 +540,8 @@ namespace Selrivan
 			 	ak.txtMaksuehdot.Text = dataGridView1.Rows[rindx].Cells["Maksuehdot"].Value.ToString();
 			 	ak.txtAle.Text = dataGridView1.Rows[rindx].Cells["Ale"].Value.ToString();
 			 	ak.txtMuistio.Text = dataGridView1.Rows[rindx].Cells["Muistio"].Value.ToString();
+			 	ak.txtValittajanTunnus.Text = dataGridView1.Rows[rindx].Cells["Valittaja"].Value.ToString();
+			 	ak.txtVerkkolaskuosoite.Text = dataGridView1.Rows[rindx].Cells["VerkkoLO"].Value.ToString();
 			 	
 			 	if (ak.ShowDialog()==DialogResult.OK)
 			 	{

@@ -32,6 +32,9 @@ namespace Selrivan
 		private System.Windows.Forms.ToolStripMenuItem osuuspankkiToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripMenuItem2;
 		private System.Windows.Forms.ToolStripMenuItem suljeToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem valitseToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem mnuKaikki;
+		private System.Windows.Forms.ToolStripMenuItem menuItem2;
 		private System.Windows.Forms.ToolStrip toolStrip1;
 		private System.Windows.Forms.ToolStripButton tsbtnSulje;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
@@ -933,6 +936,9 @@ namespace Selrivan
 			this.osuuspankkiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripSeparator();
 			this.suljeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.valitseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.mnuKaikki = new System.Windows.Forms.ToolStripMenuItem();
+			this.menuItem2 = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStrip1 = new System.Windows.Forms.ToolStrip();
 			this.tsbtnSulje = new System.Windows.Forms.ToolStripButton();
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -1005,7 +1011,8 @@ namespace Selrivan
 			// menuStrip1
 			// 
 			this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.tiedostoToolStripMenuItem});
+			this.tiedostoToolStripMenuItem,
+			this.valitseToolStripMenuItem});
 			this.menuStrip1.Location = new System.Drawing.Point(0, 0);
 			this.menuStrip1.Name = "menuStrip1";
 			this.menuStrip1.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
@@ -1054,6 +1061,26 @@ namespace Selrivan
 			this.tuoTapahtumatToolStripMenuItem.Name = "tuoTapahtumatToolStripMenuItem";
 			this.tuoTapahtumatToolStripMenuItem.Size = new System.Drawing.Size(160, 22);
 			this.tuoTapahtumatToolStripMenuItem.Text = "Tuo tapahtumat";
+			// 
+			// valitseToolStripMenuItem
+			// 
+			this.valitseToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.mnuKaikki,
+			this.menuItem2});
+			this.valitseToolStripMenuItem.Name = "valitseToolStripMenuItem";
+			this.valitseToolStripMenuItem.Text = "Valitse";
+			// 
+			// mnuKaikki
+			// 
+			this.mnuKaikki.Name = "mnuKaikki";
+			this.mnuKaikki.Text = "Valitse kaikki";
+			this.mnuKaikki.Click += new System.EventHandler(this.MnuKaikkiClick);
+			// 
+			// menuItem2
+			// 
+			this.menuItem2.Name = "menuItem2";
+			this.menuItem2.Text = "Poista valinnat";
+			this.menuItem2.Click += new System.EventHandler(this.MenuItem2Click);
 			// 
 			// osuuspankkiToolStripMenuItem
 			// 

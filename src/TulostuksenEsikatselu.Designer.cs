@@ -454,6 +454,7 @@ namespace Selrivan
             this.tsbtnTulosta.Name = "tsbtnTulosta";
             this.tsbtnTulosta.Size = new System.Drawing.Size(23, 22);
             this.tsbtnTulosta.Text = "Tulosta";
+            this.tsbtnTulosta.Click += new System.EventHandler(this.tsbtnTulosta_Click);
             // 
             // toolStripButton2
             // 

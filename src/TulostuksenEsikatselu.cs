@@ -134,6 +134,29 @@ namespace Selrivan
         }
 
         /// <summary>
+        /// Saves the choices like a refresh, then sends the checked documents to the printer.
+        /// </summary>
+        private void tsbtnTulosta_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Paivita();
+                if (cbxLasku.Checked)
+                {
+                    printDocument1.Print();
+                }
+                if (cbxLahete.Checked)
+                {
+                    printDocument2.Print();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Virhe (Tulosta)");
+            }
+        }
+
+        /// <summary>
         /// Same action as the toolbar refresh button: save, then redraw.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)

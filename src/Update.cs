@@ -1495,8 +1495,7 @@ namespace Selrivan
 
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
- 
-
+                    OhjattuDB2toDB3(openFileDialog1.FileName, Path.GetFileNameWithoutExtension(openFileDialog1.FileName));
                 }
                 else
                 {
