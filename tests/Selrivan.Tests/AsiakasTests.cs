@@ -1,0 +1,81 @@
+using System.Data;
+using System.Data.SQLite;
+using System.Reflection;
+using Xunit;
+
+namespace Selrivan.Tests
+{
+    public class AsiakasTests
+    {
+        static string Nimi(string id)
+        {
+            return new Global().Hae_Asetus("Asiakas", "Nimi", "ID", id);
+        }
+
+        static T Osa<T>(object lomake, string nimi)
+        {
+            return (T)lomake.GetType().GetField(nimi, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lomake);
+        }
+
+        [Fact]
+        public void KorttiTallentaaUudenAsiakkaanJaMuutoksen()
+        {
+            Tietokanta.Uusi();
+
+            Asiakaskortti uusi = new Asiakaskortti();
+            uusi.txtAsiakas.Text = "Oy Testi Ab";
+            uusi.txtPostiOsoite.Text = "00100 Helsinki";
+            uusi.txtVerkkolaskuosoite.Text = "003712345678";
+            uusi.Tallenna();
+            Assert.Equal(System.Windows.Forms.DialogResult.OK, uusi.DialogResult);
+            // The cash customer of a new database has ID 1, so the new one gets 2.
+            Assert.Equal("Oy Testi Ab", Nimi("2"));
+            Assert.Equal("00100 Helsinki", new Global().Hae_Asetus("Asiakas", "Postiosoite", "ID", "2"));
+
+            Asiakaskortti muokkaa = new Asiakaskortti();
+            muokkaa.txtID_A.Text = "2";
+            muokkaa.txtAsiakas.Text = "Testi Oyj";
+            muokkaa.Tallenna();
+            Assert.Equal("Testi Oyj", Nimi("2"));
+            Assert.Equal("Käteisasiakas", Nimi("1"));
+        }
+
+        [Fact]
+        public void SuorituksetMerkitseeValitutLaskutMaksetuiksi()
+        {
+            Tietokanta.Uusi();
+            Dorsavio lasku = new Dorsavio();
+            lasku.AlustaLasku();
+            lasku.txtAsiakasID.Text = "1";
+            lasku.dsLtiedot.Tables["L_tiedot"].Rows.Add(null, null, "K1", "Työ", 2.0, "h", 50.0, null, 0.0, 24.0);
+            lasku.TallennaLasku();
+
+            Suoritukset s = new Suoritukset();
+            s.Show();
+            Osa<System.Windows.Forms.RadioButton>(s, "rbtnKaikki").Checked = true;
+            Osa<System.Windows.Forms.Button>(s, "btnEtsi").PerformClick();
+            // The payment ends in a message box of success, which this timer answers.
+            System.Windows.Forms.Timer kuittaa = new System.Windows.Forms.Timer();
+            kuittaa.Interval = 200;
+            kuittaa.Tick += delegate
+            {
+                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        f.Close();
+                        return;
+                    }
+                }
+            };
+            kuittaa.Start();
+            // "Valitse kaikki" of the form's menu, then the payment button.
+            Osa<System.Windows.Forms.ToolStripMenuItem>(s, "mnuKaikki").PerformClick();
+            Osa<System.Windows.Forms.ToolStripButton>(s, "toolStripButton2").PerformClick();
+            kuittaa.Stop();
+            s.Close();
+
+            Assert.Equal("Maksettu", new Global().Hae_Asetus("Laskut", "Maksettu", "LaskuNro", "6000"));
+        }
+    }
+}

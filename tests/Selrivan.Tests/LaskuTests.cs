@@ -1,0 +1,106 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using Xunit;
+
+namespace Selrivan.Tests
+{
+    public class LaskuTests
+    {
+        static Dorsavio UusiLasku()
+        {
+            Dorsavio lasku = new Dorsavio();
+            lasku.AlustaLasku();
+            lasku.txtAsiakasID.Text = "1";
+            return lasku;
+        }
+
+        static void Rivi(Dorsavio lasku, string koodi, double maara, double hinta, double ale, double alv)
+        {
+            lasku.dsLtiedot.Tables["L_tiedot"].Rows.Add(null, null, koodi, "Nimike " + koodi, maara, "kpl", hinta, null, ale, alv);
+        }
+
+        [Fact]
+        public void EnsimmainenNumeroOnSiemenJaSeuraavaSuurinPlusYksi()
+        {
+            Tietokanta.Uusi();
+            Dorsavio lasku = UusiLasku();
+            Assert.Equal("6000", lasku.txtLaskuNro.Text);
+            Assert.Equal(new Global().Viite("6000"), lasku.txtViite.Text);
+            lasku.TallennaLasku();
+
+            lasku.txtLaskuNro.Text = "6010";
+            lasku.TallennaLasku();
+            Assert.Equal(6011, UusiLasku().SeuraavaLaskuNro());
+        }
+
+        [Fact]
+        public void TallennettuLaskuAukeaaSamoinRivein()
+        {
+            Tietokanta.Uusi();
+            Dorsavio lasku = UusiLasku();
+            lasku.cmbTyyppi.Text = "Maksukehoitus";
+            lasku.txtViitteenne.Text = "Tilaus 7";
+            Rivi(lasku, "A", 3, 10, 10, 24);
+            Rivi(lasku, "B", 1, 99.9, 0, 14);
+            lasku.TallennaLasku();
+            // Saving again replaces the rows instead of adding them twice.
+            lasku.TallennaLasku();
+
+            Global gb = new Global();
+            Dorsavio avattu = new Dorsavio();
+            avattu.AlustaLasku();
+            Assert.True(avattu.AvaaLasku(6000));
+
+            DataTable rivit = avattu.dsLtiedot.Tables["L_tiedot"];
+            Assert.Equal(2, rivit.Rows.Count);
+            Assert.Equal("B", rivit.Rows[1]["Koodi"]);
+            // Maara 3, Hinta 10, Ale 10 %, Alv 24 %: 27 without VAT, 33.48 with it.
+            Assert.Equal(27.0, (double)rivit.Rows[0]["Veroton"], 6);
+            Assert.Equal(33.48, (double)rivit.Rows[0]["Verollinen"], 6);
+            Assert.Equal(12.4, (double)rivit.Rows[0]["VHinta"], 6);
+            Assert.Equal("Maksukehoitus", avattu.cmbTyyppi.Text);
+            Assert.Equal("Tilaus 7", avattu.txtViitteenne.Text);
+            Assert.Equal(gb.LaskunSumma(6000), (double)avattu.LaskeYhteensa(), 6);
+            Assert.Equal(gb.LaskunSumma(6000), Convert.ToDouble(gb.Hae_Asetus("Laskut", "CAST(Yhteensa AS TEXT)", "LaskuNro", "6000"), System.Globalization.CultureInfo.InvariantCulture), 6);
+            Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), gb.Hae_Asetus("Laskut", "pvm", "LaskuNro", "6000"));
+        }
+
+        static int Sivuja(Dorsavio lasku, PrintPageEventHandler sivu)
+        {
+            int sivuja = 0;
+            using (Bitmap kuva = new Bitmap(827, 1169))
+            using (Graphics g = Graphics.FromImage(kuva))
+            {
+                PrintPageEventArgs e;
+                do
+                {
+                    e = new PrintPageEventArgs(g, new Rectangle(40, 40, 747, 1089), new Rectangle(0, 0, 827, 1169), null);
+                    sivu(lasku, e);
+                    sivuja++;
+                } while (e.HasMorePages && sivuja < 20);
+            }
+            return sivuja;
+        }
+
+        [Fact]
+        public void PitkaLaskuTulostuuUseammalleSivulle()
+        {
+            Tietokanta.Uusi();
+            Dorsavio lasku = UusiLasku();
+            Rivi(lasku, "1", 1, 10, 0, 24);
+            Assert.Equal(1, Sivuja(lasku, lasku.PrintDocument1_PrintPage));
+
+            for (int i = 2; i <= 30; i++)
+            {
+                Rivi(lasku, i.ToString(), 1, 10, 0, 24);
+            }
+            // Eleven rows fit above the bank-transfer form, 60 on a delivery note.
+            Assert.Equal(3, Sivuja(lasku, lasku.PrintDocument1_PrintPage));
+            // A second run starts again from the first row.
+            Assert.Equal(3, Sivuja(lasku, lasku.PrintDocument1_PrintPage));
+            Assert.Equal(1, Sivuja(lasku, lasku.printDocumen_Lahete));
+        }
+    }
+}

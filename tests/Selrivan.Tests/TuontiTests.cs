@@ -1,0 +1,48 @@
+extern alias Selrivan;
+using System.Data;
+using System.IO;
+using Xunit;
+// The program's own stand-in, not the framework's types of the same names.
+using OleDbConnection = Selrivan::System.Data.OleDb.OleDbConnection;
+using OleDbDataAdapter = Selrivan::System.Data.OleDb.OleDbDataAdapter;
+using OleDbSchemaGuid = Selrivan::System.Data.OleDb.OleDbSchemaGuid;
+
+namespace Selrivan.Tests
+{
+    public class TuontiTests
+    {
+        [Fact]
+        public void WorkbookEnginenTaulukkoLuetaanTakaisinSamoinKuinTuotekstiLukee()
+        {
+            DataSet ds = new DataSet();
+            DataTable t = ds.Tables.Add("Tuotteet");
+            t.Columns.Add("Koodi", typeof(string));
+            t.Columns.Add("Nimike", typeof(string));
+            t.Columns.Add("Hinta", typeof(double));
+            t.Rows.Add("A1", "Ruuvi", 12.5);
+            t.Rows.Add("B2", null, 3.0);
+            string tiedosto = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xls");
+            WorkbookEngine.CreateWorkbook(ds, tiedosto);
+
+            // The calls of tuoteksti: the first sheet from the schema table, then SELECT * of it.
+            string strConn = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + tiedosto + @";Extended Properties=""Excel 8.0;HDR=No;IMEX=1""";
+            OleDbConnection conn = new OleDbConnection(strConn);
+            conn.Open();
+            DataTable excelSheets = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
+            conn.Close();
+            conn.Dispose();
+            string sht = (string)excelSheets.Rows[0]["TABLE_NAME"];
+            Assert.Equal("Tuotteet$", sht);
+
+            DataSet luettu = new DataSet();
+            new OleDbDataAdapter(@"SELECT * FROM [" + sht + "];", strConn).Fill(luettu, "Tuote2");
+            DataTable r = luettu.Tables["Tuote2"];
+
+            Assert.Equal(new[] { "F1", "F2", "F3" }, new[] { r.Columns[0].ColumnName, r.Columns[1].ColumnName, r.Columns[2].ColumnName });
+            Assert.Equal(3, r.Rows.Count);
+            Assert.Equal(new object[] { "Koodi", "Nimike", "Hinta" }, r.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "A1", "Ruuvi", 12.5.ToString() }, r.Rows[1].ItemArray);
+            Assert.Equal(System.DBNull.Value, r.Rows[2]["F2"]);
+        }
+    }
+}
