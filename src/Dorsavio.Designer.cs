@@ -56,8 +56,8 @@ namespace Selrivan
             this.tsbtnPoistaRivi = new System.Windows.Forms.ToolStripButton();
             this.tsbtnEsikatselu = new System.Windows.Forms.ToolStripButton();
             this.tsbtnTulosta = new System.Windows.Forms.ToolStripButton();
-            this.tslblAvaa = new System.Windows.Forms.ToolStripLabel();
-            this.tstxtAvaa = new System.Windows.Forms.ToolStripTextBox();
+            this.lblAvaa = new System.Windows.Forms.Label();
+            this.txtAvaa = new System.Windows.Forms.TextBox();
             this.tsbtnAvaa = new System.Windows.Forms.ToolStripButton();
             this.label1 = new System.Windows.Forms.Label();
             this.txtLaskuNro = new System.Windows.Forms.TextBox();
@@ -289,16 +289,19 @@ namespace Selrivan
             this.tsbtnTulosta.Text = "Tulosta";
             this.tsbtnTulosta.Click += new System.EventHandler(this.mnuTulosta_Click);
             // 
-            // tslblAvaa
+            // lblAvaa
             // 
-            this.tslblAvaa.Name = "tslblAvaa";
-            this.tslblAvaa.Text = "Avaa lasku nro:";
+            this.lblAvaa.AutoSize = true;
+            this.lblAvaa.Location = new System.Drawing.Point(620, 114);
+            this.lblAvaa.Name = "lblAvaa";
+            this.lblAvaa.Text = "Avaa lasku nro";
             // 
-            // tstxtAvaa
+            // txtAvaa
             // 
-            this.tstxtAvaa.Name = "tstxtAvaa";
-            this.tstxtAvaa.Size = new System.Drawing.Size(80, 25);
-            this.tstxtAvaa.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tstxtAvaa_KeyDown);
+            this.txtAvaa.Location = new System.Drawing.Point(620, 130);
+            this.txtAvaa.Name = "txtAvaa";
+            this.txtAvaa.Size = new System.Drawing.Size(100, 20);
+            this.txtAvaa.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtAvaa_KeyDown);
             // 
             // tsbtnAvaa
             // 
@@ -313,8 +316,6 @@ namespace Selrivan
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsbtnUusi,
             this.tsbtnTallenna,
-            this.tslblAvaa,
-            this.tstxtAvaa,
             this.tsbtnAvaa,
             this.tsbtnTuotteet,
             this.tsbtnPoistaRivi,
@@ -581,6 +582,8 @@ namespace Selrivan
             this.BackColor = System.Drawing.Color.WhiteSmoke;
             this.ClientSize = new System.Drawing.Size(780, 545);
             this.Controls.Add(this.dataGridView1);
+            this.Controls.Add(this.txtAvaa);
+            this.Controls.Add(this.lblAvaa);
             this.Controls.Add(this.lblYhteensa);
             this.Controls.Add(this.btnValitseAsiakas);
             this.Controls.Add(this.txtLaskuNro);
@@ -660,8 +663,8 @@ namespace Selrivan
         private System.Windows.Forms.ToolStripButton tsbtnPoistaRivi;
         private System.Windows.Forms.ToolStripButton tsbtnEsikatselu;
         private System.Windows.Forms.ToolStripButton tsbtnTulosta;
-        private System.Windows.Forms.ToolStripLabel tslblAvaa;
-        public System.Windows.Forms.ToolStripTextBox tstxtAvaa;
+        private System.Windows.Forms.Label lblAvaa;
+        public System.Windows.Forms.TextBox txtAvaa;
         private System.Windows.Forms.ToolStripButton tsbtnAvaa;
         private System.Windows.Forms.Label label1;
         public System.Windows.Forms.TextBox txtLaskuNro;

@@ -451,13 +451,13 @@ namespace Selrivan
         private void tsbtnAvaa_Click(object sender, EventArgs e)
         {
             long nro;
-            if (long.TryParse(tstxtAvaa.Text, out nro))
+            if (long.TryParse(txtAvaa.Text, out nro))
             {
                 AvaaLasku(nro);
             }
         }
 
-        private void tstxtAvaa_KeyDown(object sender, KeyEventArgs e)
+        private void txtAvaa_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
             {
