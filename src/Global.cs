@@ -736,6 +736,16 @@ namespace Selrivan
 
         }
 
+        /// <summary>
+        /// The backup folder of the settings, where "default" stands for the program folder's
+        /// Varmuuskopiot, as Update.OhjattuDB2toDB3 reads it.
+        /// </summary>
+        public string VarmuuskopioHakemisto()
+        {
+            string hakemisto = Selrivan.Properties.Settings.Default.Varmuuskopiohakemisto;
+            return hakemisto == "default" ? AppDomain.CurrentDomain.BaseDirectory + "Varmuuskopiot" : hakemisto;
+        }
+
         // Lisenssien tarkistamiseen tarvittavat funktiot ---------------------
 
         public string HashData(string s)

@@ -23,7 +23,7 @@ namespace Selrivan
         {
             try
             {
-                String TaulukonHakemisto = (string)global::Selrivan.Properties.Settings.Default.Varmuuskopiohakemisto;
+                String TaulukonHakemisto = gb.VarmuuskopioHakemisto();
                 // An empty setting leaves the list empty and the label at its designer text.
                 if (TaulukonHakemisto != "")
                 {
@@ -66,7 +66,7 @@ namespace Selrivan
                 // does nothing.
                 if (1 == listView1.SelectedItems.Count)
                 {
-                    PalautaVarmuus(global::Selrivan.Properties.Settings.Default.Varmuuskopiohakemisto + @"\" + listView1.SelectedItems[0].Text);
+                    PalautaVarmuus(gb.VarmuuskopioHakemisto() + @"\" + listView1.SelectedItems[0].Text);
                 }
             }
             catch (Exception ex)

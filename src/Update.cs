@@ -2736,17 +2736,17 @@ namespace Selrivan
                 else
                 {
                     // Creates the configured backup folder when it does not exist yet.
-                    DirectoryInfo di = new DirectoryInfo(Selrivan.Properties.Settings.Default.Varmuuskopiohakemisto);
+                    DirectoryInfo di = new DirectoryInfo(gb.VarmuuskopioHakemisto());
 
                     if (!di.Exists)
                     {
-                        DirectoryInfo diHakemisto = Directory.CreateDirectory(Selrivan.Properties.Settings.Default.Varmuuskopiohakemisto);
+                        DirectoryInfo diHakemisto = Directory.CreateDirectory(gb.VarmuuskopioHakemisto());
                     }
-                    if (System.IO.File.Exists(Selrivan.Properties.Settings.Default.Varmuuskopiohakemisto + "\\" + destFile))
+                    if (System.IO.File.Exists(gb.VarmuuskopioHakemisto() + "\\" + destFile))
                     {
-                        System.IO.File.Delete(Selrivan.Properties.Settings.Default.Varmuuskopiohakemisto + "\\" + destFile);
+                        System.IO.File.Delete(gb.VarmuuskopioHakemisto() + "\\" + destFile);
                     }
-                    System.IO.File.Copy(Selrivan.Properties.Settings.Default.TietokantaHakemisto + "\\" + strSource, Selrivan.Properties.Settings.Default.Varmuuskopiohakemisto + "\\" + destFile);
+                    System.IO.File.Copy(Selrivan.Properties.Settings.Default.TietokantaHakemisto + "\\" + strSource, gb.VarmuuskopioHakemisto() + "\\" + destFile);
                 }
             }
             catch (Exception ex)
