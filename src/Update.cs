@@ -566,7 +566,6 @@ namespace Selrivan
                     YhteysUusi.Open();
                     cmd.ExecuteNonQuery();
                     YhteysUusi.Close();
-                    YhteysUusi.Dispose();
 
                     Versio = "2.3.1";
                 }
@@ -632,7 +631,6 @@ namespace Selrivan
                     }
 
                     YhteysUusi.Close();
-                    YhteysUusi.Dispose();
 
                     // The date updates are bound to the same connection that later runs the ALTER
                     // TABLE batch.
@@ -651,7 +649,6 @@ namespace Selrivan
                     Komento2.ExecuteNonQuery();
                     cmd.ExecuteNonQuery();
                     YhteysUusi.Close();
-                    YhteysUusi.Dispose();
 
                     YhteysUusi.Open();
                     Komento = YhteysUusi.CreateCommand();
@@ -717,7 +714,6 @@ namespace Selrivan
                     }
 
                     YhteysUusi.Close();
-                    YhteysUusi.Dispose();
 
                     // Runs all collected line updates as one command on the reopened connection.
                     Komento3 = new SQLiteCommand(SQL4, YhteysUusi);

@@ -12,7 +12,7 @@ namespace Selrivan.Tests
             return new Global().Hae_Asetus("Asiakas", "Nimi", "ID", id);
         }
 
-        static T Osa<T>(object lomake, string nimi)
+        internal static T Osa<T>(object lomake, string nimi)
         {
             return (T)lomake.GetType().GetField(nimi, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lomake);
         }
@@ -54,25 +54,13 @@ namespace Selrivan.Tests
             s.Show();
             Osa<System.Windows.Forms.RadioButton>(s, "rbtnKaikki").Checked = true;
             Osa<System.Windows.Forms.Button>(s, "btnEtsi").PerformClick();
-            // The payment ends in a message box of success, which this timer answers.
-            System.Windows.Forms.Timer kuittaa = new System.Windows.Forms.Timer();
-            kuittaa.Interval = 200;
-            kuittaa.Tick += delegate
+            // The payment ends in a message box of success, which Viestit answers.
+            using (new Viestit())
             {
-                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
-                {
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        f.Close();
-                        return;
-                    }
-                }
-            };
-            kuittaa.Start();
-            // "Valitse kaikki" of the form's menu, then the payment button.
-            Osa<System.Windows.Forms.ToolStripMenuItem>(s, "mnuKaikki").PerformClick();
-            Osa<System.Windows.Forms.ToolStripButton>(s, "toolStripButton2").PerformClick();
-            kuittaa.Stop();
+                // "Valitse kaikki" of the form's menu, then the payment button.
+                Osa<System.Windows.Forms.ToolStripMenuItem>(s, "mnuKaikki").PerformClick();
+                Osa<System.Windows.Forms.ToolStripButton>(s, "toolStripButton2").PerformClick();
+            }
             s.Close();
 
             Assert.Equal("Maksettu", new Global().Hae_Asetus("Laskut", "Maksettu", "LaskuNro", "6000"));

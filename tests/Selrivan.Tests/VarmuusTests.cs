@@ -1,0 +1,103 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Selrivan.Tests
+{
+    public class VarmuusTests
+    {
+        static void Aja(string yhteys, string sql)
+        {
+            using (SQLiteConnection cn = new SQLiteConnection(yhteys))
+            {
+                cn.Open();
+                new SQLiteCommand(sql, cn).ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// A version 2.3.1 database as the 2.x program left it: three invoices, four lines, one
+        /// payment date in the Finnish form.
+        /// </summary>
+        static string Versio231(string kansio)
+        {
+            string tiedosto = Path.Combine(kansio, "Vanha.db");
+            Aja("Data Source=" + tiedosto, "CREATE TABLE Asetukset(Nimi TEXT, Arvo TEXT);"
+                + "INSERT INTO Asetukset VALUES('Versio','2.3.1'),('Siemen','1000'),('Maksu1','30 pv netto');"
+                + "CREATE TABLE Asiakas(ID INTEGER PRIMARY KEY, Nimi TEXT, Yhteys TEXT, Osoite TEXT, Postiosoite TEXT, Maa TEXT, Ytunnus TEXT, Email TEXT, Puhelin TEXT, Matkapuhelin TEXT, Faksi TEXT, Toimitus TEXT, Maksuehdot TEXT, Ale TEXT, Muistio TEXT);"
+                + "INSERT INTO Asiakas (ID, Nimi) VALUES(5,'Vanha Oy');"
+                + "CREATE TABLE Kustannus(ID_KS INTEGER PRIMARY KEY, KAsiakas_ID INTEGER, KAsiakas TEXT, LAsiakas_ID INTEGER, LAsiakas TEXT, KP TEXT, Selitys TEXT);"
+                + "CREATE TABLE L_tiedot(ID_LT INTEGER PRIMARY KEY, Lasku_nro INTEGER, Koodi TEXT, Nimeke TEXT, Maara DOUBLE, Hinta DOUBLE, Ale DOUBLE, Alv DOUBLE, Veroton REAL, Verollinen REAL, Yksikko TEXT);"
+                + "INSERT INTO L_tiedot (Lasku_nro, Koodi, Nimeke, Maara, Hinta, Ale, Alv, Yksikko) VALUES"
+                + "(1000,'A','Työ',3,10,10,24,'h'),(1000,'B','Osa',1,5,0,24,'kpl'),(1001,'C','Matka',2,0.5,0,0,'km'),(1002,'D','Kirja',1,20,0,8,'kpl');"
+                + "CREATE TABLE Laskut(ID_L INTEGER PRIMARY KEY, Asiakas INTEGER, LaskuNro INTEGER, Toimitus TEXT, Vkorko TEXT, pvm DATE, Erapvm DATE, Huomautus TEXT, Maksuehdot TEXT, Viitteenne TEXT, Viitteemme TEXT, Teksti TEXT, Tyyppi VARCHAR(64), Kustannus INTEGER, Bool TEXT, Yhteensa REAL, Maksettu TEXT, MaksettuSumma TEXT, Maksettupvm DATE, Viitenumero TEXT, ToimitusAs INTEGER, OstajaAs INTEGER, Eratxt VARCHAR(254), ErapvmTeksti VARCHAR(254));"
+                + "INSERT INTO Laskut (Asiakas, LaskuNro, pvm, Erapvm, Maksettu, Maksettupvm) VALUES"
+                + "(5,1000,'2009-03-01','2009-03-15','True','15.3.2009'),(5,1001,'2009-03-02','2009-03-16','False',''),(5,1002,'2009-03-03','2009-03-17',NULL,NULL);"
+                + "CREATE TABLE TuoteR(ID_T INTEGER PRIMARY KEY, Koodi TEXT, Nimike TEXT, Hinta DOUBLE, Alv DOUBLE, Yksikko TEXT, VHinta VARCHAR(64));"
+                + "CREATE TABLE Yritys(ID_Y INTEGER PRIMARY KEY, Nimi TEXT, Osoite TEXT, PostiOsoite TEXT, Ytunnus TEXT, Koti TEXT, www TEXT, email TEXT, puh1 TEXT, puh2 TEXT, Faksi TEXT, Pankki TEXT, Tili TEXT, IBAN TEXT, Lisenssi TEXT, Maa TEXT, SWIFT TEXT, Pankki2 TEXT, Tili2 TEXT);"
+                + "INSERT INTO Yritys (ID_Y, Nimi) VALUES(1,'Myyjä Oy');");
+            return tiedosto;
+        }
+
+        [Fact]
+        public void Versio2TietokannanLaskutJaRivitTuodaan()
+        {
+            string kansio = Tietokanta.Uusi();
+            string vanha = Versio231(kansio);
+            Global gb = new Global();
+
+            using (new Viestit())
+            {
+                new Update().OhjattuDB2toDB3(vanha, "Vanha");
+            }
+
+            DataSet ds = new DataSet();
+            new SQLiteDataAdapter("SELECT LaskuNro, Maksettu, Maksettupvm FROM Laskut ORDER BY LaskuNro", gb.dbYhteys()).Fill(ds, "Laskut");
+            new SQLiteDataAdapter("SELECT Koodi, VHinta, Veroton, Verollinen FROM L_tiedot ORDER BY ID_LT", gb.dbYhteys()).Fill(ds, "L_tiedot");
+            DataTable laskut = ds.Tables["Laskut"];
+            Assert.Equal(3, laskut.Rows.Count);
+            Assert.Equal("Maksettu", laskut.Rows[0]["Maksettu"]);
+            Assert.Equal(new DateTime(2009, 3, 15), laskut.Rows[0]["Maksettupvm"]);
+            Assert.Equal("Laskutettu", laskut.Rows[1]["Maksettu"]);
+            Assert.Equal("Laskutettu", laskut.Rows[2]["Maksettu"]);
+
+            DataTable rivit = ds.Tables["L_tiedot"];
+            Assert.Equal(4, rivit.Rows.Count);
+            // Hinta 10, Maara 3, Ale 10 %, Alv 24 %, as the 2.5.0 step computes it.
+            Assert.Equal(new object[] { "A", 12.4, 27.0, 33.48 }, rivit.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "C", 0.5, 1.0, 1.0 }, rivit.Rows[2].ItemArray);
+            Assert.Equal("Vanha Oy", gb.Hae_Asetus("Asiakas", "Nimi", "ID", "5"));
+        }
+
+        [Fact]
+        public void KaynnistyksenVarmuuskopioListataanJaPalautetaan()
+        {
+            // The database lies in a folder of its own and the backup folder is "default".
+            Tietokanta.Uusi();
+            Global gb = new Global();
+            string nimi = "Testi_3_3_0_pvm_" + DateTime.Today.ToString("dd_MM_yyyy") + ".db3";
+            File.Delete(Path.Combine(gb.VarmuuskopioHakemisto(), nimi));
+            using (new Viestit())
+            {
+                new Update().AutoBackUp();
+                gb.TallennaAsetus("Asetukset", "Arvo", "4.0.0", "Nimi", "Versio");
+
+                PalautaVarmuuskopio palauta = new PalautaVarmuuskopio();
+                palauta.Show();
+                ListViewItem kopio = AsiakasTests.Osa<ListView>(palauta, "listView1").FindItemWithText(nimi);
+                Assert.NotNull(kopio);
+                Assert.Equal(DateTime.Today.ToString("dd.MM.yyyy"), kopio.SubItems[1].Text);
+                Assert.Equal("3.3.0", kopio.SubItems[2].Text);
+
+                kopio.Selected = true;
+                AsiakasTests.Osa<ToolStripButton>(palauta, "tsbtnPalauta").PerformClick();
+                palauta.Close();
+            }
+            Assert.Equal("3.3.0", gb.Hae_Asetus("Asetukset", "Arvo", "Nimi", "Versio"));
+        }
+    }
+}
