@@ -161,6 +161,9 @@ namespace Selrivan
 					// The preview uses the same document and the settings from the dialog above,
 					// whichever button closed it.
 					this.PrintPreviewDialog1.Document = this.PrintDocument1;
+					// Under Mono the dialog leaves a printing controller on the document, which
+					// the preview would keep and print through.
+					this.PrintDocument1.PrintController = new System.Drawing.Printing.PreviewPrintController();
 					this.PrintPreviewDialog1.ShowDialog();
 
 		}

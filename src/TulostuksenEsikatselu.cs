@@ -141,12 +141,16 @@ namespace Selrivan
             try
             {
                 Paivita();
+                // Mono's preview leaves its own controller on the documents, so each print gets
+                // a standard one.
                 if (cbxLasku.Checked)
                 {
+                    printDocument1.PrintController = new System.Drawing.Printing.StandardPrintController();
                     printDocument1.Print();
                 }
                 if (cbxLahete.Checked)
                 {
+                    printDocument2.PrintController = new System.Drawing.Printing.StandardPrintController();
                     printDocument2.Print();
                 }
             }

@@ -65,5 +65,29 @@ namespace Selrivan.Tests
 
             Assert.Equal("Maksettu", new Global().Hae_Asetus("Laskut", "Maksettu", "LaskuNro", "6000"));
         }
+
+        [Fact]
+        public void AsiakasrekisteriTulostuuViisiAsiakastaSivulle()
+        {
+            Tietokanta.Uusi();
+            for (int i = 2; i <= 7; i++)
+            {
+                Asiakaskortti kortti = new Asiakaskortti();
+                kortti.txtAsiakas.Text = "Asiakas " + i;
+                kortti.Tallenna();
+            }
+            Asiakas rekisteri = new Asiakas();
+            rekisteri.Show();
+            // The page handler measures the page through PrintArea's GetDeviceCaps; an error
+            // there ends the list on its first page.
+            System.Drawing.Printing.PrintPageEventHandler sivu = (System.Drawing.Printing.PrintPageEventHandler)System.Delegate.CreateDelegate(
+                typeof(System.Drawing.Printing.PrintPageEventHandler), rekisteri,
+                typeof(Asiakas).GetMethod("PrintDocument1_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance));
+            using (new Viestit())
+            {
+                Assert.Equal(2, LaskuTests.Sivuja(rekisteri, sivu));
+            }
+            rekisteri.Close();
+        }
     }
 }

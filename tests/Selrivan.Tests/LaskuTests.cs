@@ -67,7 +67,7 @@ namespace Selrivan.Tests
             Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), gb.Hae_Asetus("Laskut", "pvm", "LaskuNro", "6000"));
         }
 
-        static int Sivuja(Dorsavio lasku, PrintPageEventHandler sivu)
+        internal static int Sivuja(object lahettaja, PrintPageEventHandler sivu)
         {
             int sivuja = 0;
             using (Bitmap kuva = new Bitmap(827, 1169))
@@ -76,8 +76,8 @@ namespace Selrivan.Tests
                 PrintPageEventArgs e;
                 do
                 {
-                    e = new PrintPageEventArgs(g, new Rectangle(40, 40, 747, 1089), new Rectangle(0, 0, 827, 1169), null);
-                    sivu(lasku, e);
+                    e = new PrintPageEventArgs(g, new Rectangle(40, 40, 747, 1089), new Rectangle(0, 0, 827, 1169), new PageSettings());
+                    sivu(lahettaja, e);
                     sivuja++;
                 } while (e.HasMorePages && sivuja < 20);
             }
