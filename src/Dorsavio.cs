@@ -222,7 +222,7 @@ namespace Selrivan
         {
             if (dataGridView1.CurrentRow != null && !dataGridView1.CurrentRow.IsNewRow)
             {
-                dataGridView1.Rows.Remove(dataGridView1.CurrentRow);
+                ((DataRowView)dataGridView1.CurrentRow.DataBoundItem).Row.Delete();
                 LaskeYhteensa();
             }
         }
@@ -275,7 +275,7 @@ namespace Selrivan
                 {
                     foreach (DataGridViewRow gRivi in tuote.dataGridView1.Rows)
                     {
-                        if (gRivi.IsNewRow || gRivi.Cells["Valitse"].Value == null || gRivi.Cells["Valitse"].Value.ToString() != "1")
+                        if (gRivi.IsNewRow || gRivi.Cells["Valitse"].Value == null || (gRivi.Cells["Valitse"].Value.ToString() != "1" && gRivi.Cells["Valitse"].Value.ToString() != "True"))
                         {
                             continue;
                         }
@@ -843,7 +843,8 @@ namespace Selrivan
 
         private void mnuTuote_Click(object sender, EventArgs e)
         {
-            new Tuote().Show();
+            // Both windows close by setting DialogResult, so they are shown as dialogs.
+            new Tuote().ShowDialog(this);
         }
 
         private void mnuSuoritukset_Click(object sender, EventArgs e)
@@ -853,7 +854,7 @@ namespace Selrivan
 
         private void mnuYhteenveto_Click(object sender, EventArgs e)
         {
-            new Yhteenveto().Show();
+            new Yhteenveto().ShowDialog(this);
         }
 
         private void mnuTarra_Click(object sender, EventArgs e)

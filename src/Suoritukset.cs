@@ -367,8 +367,9 @@ namespace Selrivan
 				{	
 					// Valittu rivi merkitään
 					valittu = ds.Tables["Laskut"].Rows[i]["bool"].ToString();
-					// "1" is the TrueValue of the Bool checkbox column.
-					if (valittu=="1")
+					// "1" is the TrueValue of the Bool checkbox column; Mono's check box cell stores
+					// True instead.
+					if (valittu=="1" || valittu=="True")
 					{
 						DateTime suoritus;
 						string summa;

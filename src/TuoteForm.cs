@@ -242,7 +242,9 @@ namespace Selrivan
 				da.Fill(ds,aloitus,numero,"TuoteR");
 				
 				// The grid binds through bindingSource1, whose EndEdit BtnTallClick calls before
-				// saving.
+				// saving. Its position goes back to the first row first: Mono moves the grid to the
+				// old position in the new table, which fails on a shorter one.
+				bindingSource1.Position = 0;
 				bindingSource1.DataSource = ds.Tables["TuoteR"];
 				dataGridView1.DataSource = bindingSource1;
 				
@@ -253,7 +255,7 @@ namespace Selrivan
 				// joined Ryhma table, so a group change reaches the database only through RyhmaID,
 				// which CellEndEdit keeps in step.
 				SQLiteCommand commandi = new SQLiteCommand("INSERT INTO TuoteR(RyhmaID, Koodi, Nimike, Hinta, Alv, Yksikko, VHinta, soHinta) VALUES(@RyhmaID, @Koodi, @Nimike, @Hinta, @Alv, @Yksikko, @VHinta, @soHinta)", cnn2);
-				SQLiteCommand commandu = new SQLiteCommand("UPDATE TuoteR SET RyhmaID=@RyhmaID, Koodi=@Koodi, Nimike=@Nimike, Hinta=@Hinta, Alv=@Alv, Yksikko=@Yksikko, VHinta=@Vhinta, soHinta=@soHinta WHERE ID_T = @ID_T", cnn2);
+				SQLiteCommand commandu = new SQLiteCommand("UPDATE TuoteR SET RyhmaID=@RyhmaID, Koodi=@Koodi, Nimike=@Nimike, Hinta=@Hinta, Alv=@Alv, Yksikko=@Yksikko, VHinta=@VHinta, soHinta=@soHinta WHERE ID_T = @ID_T", cnn2);
 				SQLiteCommand commandp = new SQLiteCommand("DELETE FROM TuoteR WHERE ID_T=@ID_T", cnn2);
 	
 				// Each parameter takes its value from the named column of the row being saved
@@ -1116,7 +1118,9 @@ namespace Selrivan
 					if(dataGridView1.CurrentRow.Index+1 < dataGridView1.Rows.Count)
 					{	
 						System.Windows.Forms.DataGridViewRow dr = dataGridView1.CurrentRow;
-						dataGridView1.Rows.Remove(dr);
+						// The bound row itself is deleted: under Mono Rows.Remove drops only the
+						// grid row.
+						((DataRowView)dr.DataBoundItem).Row.Delete();
 					}
 				}
 			}
@@ -1174,6 +1178,9 @@ namespace Selrivan
 					dataGridView1.Rows[e.RowIndex].Cells["RyhmaID"].Value = gb.HaeRyhmaID(RyhmaN);
 				}
 			}
+			// Mono raises CellValidated before it stores the edited value, so the prices are
+			// brought in step again once the edit has ended.
+			dataGridView1_CellValidated(sender, e);
 		}
 		
 		//******************************
