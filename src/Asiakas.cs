@@ -91,6 +91,9 @@ namespace Selrivan
 			// Clearing first keeps Fill from adding the new result to rows already held in the
 			// table.
 			gb.ds.Clear();
+			// The grid lets go of the table while it is refilled and is bound again below: under
+			// Mono a grid with its new-row line shows none of the rows filled into its table.
+			dataGridView1.DataSource = null;
 			ds.Clear();
 			try
 			{
