@@ -149,6 +149,7 @@ namespace Selrivan
                 txtViitteenne.Text = "";
                 txtViitteemme.Text = "";
                 dsLtiedot.Tables["L_tiedot"].Rows.Clear();
+                LisaaTyhjaRivi();
                 tulostusRivi = 0;
                 LaskeYhteensa();
             }
@@ -187,17 +188,40 @@ namespace Selrivan
         }
 
         /// <summary>
+        /// True for a row with nothing typed in it. The grid has no new-row line (under Mono that
+        /// line adds an empty row of its own and merges the rows typed after it): an empty row at
+        /// the end of the table takes the next row, and it is left out of the total, the saved
+        /// invoice, the print and Finvoice.
+        /// </summary>
+        private bool Tyhja(DataRow rivi)
+        {
+            return string.Concat(rivi["Koodi"], rivi["Nimeke"], rivi["Maara"], rivi["Yksikko"], rivi["Hinta"], rivi["Ale"], rivi["Alv"]) == "";
+        }
+
+        /// <summary>
+        /// The rows of the invoice, without the deleted and the empty ones.
+        /// </summary>
+        public DataRow[] Rivit()
+        {
+            return Array.FindAll(dsLtiedot.Tables["L_tiedot"].Select(), rivi => !Tyhja(rivi));
+        }
+
+        private void LisaaTyhjaRivi()
+        {
+            if (Rivit().Length == dsLtiedot.Tables["L_tiedot"].Select().Length)
+            {
+                dsLtiedot.Tables["L_tiedot"].Rows.Add(dsLtiedot.Tables["L_tiedot"].NewRow());
+            }
+        }
+
+        /// <summary>
         /// Recomputes every row and returns the VAT-inclusive total of the invoice.
         /// </summary>
         public decimal LaskeYhteensa()
         {
             decimal summa = 0;
-            foreach (DataRow rivi in dsLtiedot.Tables["L_tiedot"].Rows)
+            foreach (DataRow rivi in Rivit())
             {
-                if (rivi.RowState == DataRowState.Deleted)
-                {
-                    continue;
-                }
                 LaskeRivi(rivi);
                 summa += Luku(rivi["Verollinen"]);
             }
@@ -210,6 +234,7 @@ namespace Selrivan
             try
             {
                 dataGridView1.EndEdit();
+                LisaaTyhjaRivi();
                 LaskeYhteensa();
             }
             catch (Exception ex)
@@ -223,6 +248,7 @@ namespace Selrivan
             if (dataGridView1.CurrentRow != null && !dataGridView1.CurrentRow.IsNewRow)
             {
                 ((DataRowView)dataGridView1.CurrentRow.DataBoundItem).Row.Delete();
+                LisaaTyhjaRivi();
                 LaskeYhteensa();
             }
         }
@@ -273,6 +299,10 @@ namespace Selrivan
                 tuote.VieLaskuun = true;
                 if (tuote.ShowDialog(this) == DialogResult.OK)
                 {
+                    foreach (DataRow tyhja in Array.FindAll(dsLtiedot.Tables["L_tiedot"].Select(), Tyhja))
+                    {
+                        tyhja.Delete();
+                    }
                     foreach (DataGridViewRow gRivi in tuote.dataGridView1.Rows)
                     {
                         if (gRivi.IsNewRow || gRivi.Cells["Valitse"].Value == null || (gRivi.Cells["Valitse"].Value.ToString() != "1" && gRivi.Cells["Valitse"].Value.ToString() != "True"))
@@ -289,6 +319,7 @@ namespace Selrivan
                         rivi["Alv"] = gRivi.Cells["Alv"].Value;
                         dsLtiedot.Tables["L_tiedot"].Rows.Add(rivi);
                     }
+                    LisaaTyhjaRivi();
                     LaskeYhteensa();
                 }
                 tuote.Dispose();
@@ -348,12 +379,8 @@ namespace Selrivan
                 poista.Parameters.AddWithValue("@LaskuNro", nro);
                 poista.ExecuteNonQuery();
 
-                foreach (DataRow rivi in dsLtiedot.Tables["L_tiedot"].Rows)
+                foreach (DataRow rivi in Rivit())
                 {
-                    if (rivi.RowState == DataRowState.Deleted)
-                    {
-                        continue;
-                    }
                     rivi["Lasku_nro"] = nro;
                     SQLiteCommand lisaa = new SQLiteCommand("INSERT INTO L_tiedot (Lasku_nro, Koodi, Nimeke, Maara, Yksikko, Hinta, VHinta, Ale, Alv, Veroton, Verollinen) "
                         + "VALUES (@Lasku_nro, @Koodi, @Nimeke, @Maara, @Yksikko, @Hinta, @VHinta, @Ale, @Alv, @Veroton, @Verollinen)", cn, tr);
@@ -427,6 +454,7 @@ namespace Selrivan
                     taulu.Rows.Add(rivi);
                 }
                 taulu.AcceptChanges();
+                LisaaTyhjaRivi();
                 tulostusRivi = 0;
                 LaskeYhteensa();
                 return true;
@@ -483,7 +511,11 @@ namespace Selrivan
                 fv.Maa = gb.Hae_Asetus("Asiakas", "Maa", "ID", id);
                 fv.email = gb.Hae_Asetus("Asiakas", "Email", "ID", id);
                 fv.Ytunnus = gb.Hae_Asetus("Asiakas", "Ytunnus", "ID", id);
-                fv.ds = dsLtiedot;
+                fv.ds = dsLtiedot.Clone();
+                foreach (DataRow rivi in Rivit())
+                {
+                    fv.ds.Tables["L_tiedot"].ImportRow(rivi);
+                }
                 fv.LaskuNro = txtLaskuNro.Text;
                 fv.Tyyppi = cmbTyyppi.Text;
                 fv.pvm = dtpPvm.Value.ToString("yyyyMMdd");
@@ -521,12 +553,8 @@ namespace Selrivan
         public double[,] AlvKannat()
         {
             System.Collections.Generic.SortedDictionary<double, decimal> kannat = new System.Collections.Generic.SortedDictionary<double, decimal>();
-            foreach (DataRow rivi in dsLtiedot.Tables["L_tiedot"].Rows)
+            foreach (DataRow rivi in Rivit())
             {
-                if (rivi.RowState == DataRowState.Deleted)
-                {
-                    continue;
-                }
                 double kanta = Convert.ToDouble(Luku(rivi["Alv"]));
                 decimal vero = Luku(rivi["Verollinen"]) - Luku(rivi["Veroton"]);
                 kannat[kanta] = (kannat.ContainsKey(kanta) ? kannat[kanta] : 0) + vero;
@@ -626,7 +654,7 @@ namespace Selrivan
             e.Graphics.DrawLine(tl.Pen_ohut, 80, Y, 810, Y);
             Y += 4;
 
-            DataRow[] rivit = dsLtiedot.Tables["L_tiedot"].Select("", "", DataViewRowState.CurrentRows);
+            DataRow[] rivit = Rivit();
             while (tulostusRivi < rivit.Length && Y < Raja)
             {
                 DataRow rivi = rivit[tulostusRivi];
@@ -691,7 +719,7 @@ namespace Selrivan
                 Boksi("Toimitus", txtToimitus.Text, 600, 206, Kieli1, e);
 
                 int Y = TulostaRivit(true, Alaosa ? 450 : 900, Kieli1, e);
-                if (tulostusRivi < dsLtiedot.Tables["L_tiedot"].Select("", "", DataViewRowState.CurrentRows).Length)
+                if (tulostusRivi < Rivit().Length)
                 {
                     e.HasMorePages = true;
                     return;
@@ -777,7 +805,7 @@ namespace Selrivan
                 Boksi("Toimitus", txtToimitus.Text, 600, 170, Kieli1, e);
 
                 TulostaRivit(false, 1050, Kieli1, e);
-                e.HasMorePages = tulostusRivi < dsLtiedot.Tables["L_tiedot"].Select("", "", DataViewRowState.CurrentRows).Length;
+                e.HasMorePages = tulostusRivi < Rivit().Length;
                 if (!e.HasMorePages)
                 {
                     tulostusRivi = 0;

@@ -53,13 +53,15 @@ namespace Selrivan.Tests
             avattu.AlustaLasku();
             Assert.True(avattu.AvaaLasku(6000));
 
-            DataTable rivit = avattu.dsLtiedot.Tables["L_tiedot"];
-            Assert.Equal(2, rivit.Rows.Count);
-            Assert.Equal("B", rivit.Rows[1]["Koodi"]);
+            // The empty row that takes the next typed row is neither saved nor counted.
+            DataRow[] rivit = avattu.Rivit();
+            Assert.Equal(3, avattu.dsLtiedot.Tables["L_tiedot"].Rows.Count);
+            Assert.Equal(2, rivit.Length);
+            Assert.Equal("B", rivit[1]["Koodi"]);
             // Maara 3, Hinta 10, Ale 10 %, Alv 24 %: 27 without VAT, 33.48 with it.
-            Assert.Equal(27.0, (double)rivit.Rows[0]["Veroton"], 6);
-            Assert.Equal(33.48, (double)rivit.Rows[0]["Verollinen"], 6);
-            Assert.Equal(12.4, (double)rivit.Rows[0]["VHinta"], 6);
+            Assert.Equal(27.0, (double)rivit[0]["Veroton"], 6);
+            Assert.Equal(33.48, (double)rivit[0]["Verollinen"], 6);
+            Assert.Equal(12.4, (double)rivit[0]["VHinta"], 6);
             Assert.Equal("Maksukehoitus", avattu.cmbTyyppi.Text);
             Assert.Equal("Tilaus 7", avattu.txtViitteenne.Text);
             Assert.Equal(gb.LaskunSumma(6000), (double)avattu.LaskeYhteensa(), 6);
