@@ -49,21 +49,31 @@ namespace Selrivan.Tests
             lasku.txtAsiakasID.Text = "1";
             lasku.dsLtiedot.Tables["L_tiedot"].Rows.Add(null, null, "K1", "Työ", 2.0, "h", 50.0, null, 0.0, 24.0);
             lasku.TallennaLasku();
+            lasku.txtLaskuNro.Text = "6001";
+            lasku.TallennaLasku();
 
             Suoritukset s = new Suoritukset();
             s.Show();
             Osa<System.Windows.Forms.RadioButton>(s, "rbtnKaikki").Checked = true;
             Osa<System.Windows.Forms.Button>(s, "btnEtsi").PerformClick();
+            Global gb = new Global();
             // The payment ends in a message box of success, which Viestit answers.
             using (new Viestit())
             {
+                // A box ticked in the grid: Mono's check box cell writes True, not the TrueValue 1.
+                DataTable laskut = Osa<DataSet>(s, "ds").Tables["Laskut"];
+                laskut.Select("LaskuNro = 6001")[0]["Bool"] = "True";
+                Osa<System.Windows.Forms.ToolStripButton>(s, "toolStripButton2").PerformClick();
+                Assert.Equal("Maksettu", gb.Hae_Asetus("Laskut", "Maksettu", "LaskuNro", "6001"));
+                Assert.NotEqual("Maksettu", gb.Hae_Asetus("Laskut", "Maksettu", "LaskuNro", "6000"));
+
                 // "Valitse kaikki" of the form's menu, then the payment button.
                 Osa<System.Windows.Forms.ToolStripMenuItem>(s, "mnuKaikki").PerformClick();
                 Osa<System.Windows.Forms.ToolStripButton>(s, "toolStripButton2").PerformClick();
             }
             s.Close();
 
-            Assert.Equal("Maksettu", new Global().Hae_Asetus("Laskut", "Maksettu", "LaskuNro", "6000"));
+            Assert.Equal("Maksettu", gb.Hae_Asetus("Laskut", "Maksettu", "LaskuNro", "6000"));
         }
 
         [Fact]

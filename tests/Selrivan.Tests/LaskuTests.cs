@@ -69,6 +69,30 @@ namespace Selrivan.Tests
             Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), gb.Hae_Asetus("Laskut", "pvm", "LaskuNro", "6000"));
         }
 
+        [Fact]
+        public void PoistettuRiviLahteeSummastaJaTallennetustaLaskusta()
+        {
+            Tietokanta.Uusi();
+            Dorsavio lasku = new Dorsavio();
+            using (new Viestit())
+            {
+                // Load starts a new invoice, after the backup question of a new database.
+                lasku.Show();
+            }
+            lasku.txtAsiakasID.Text = "1";
+            Rivi(lasku, "A", 1, 10, 0, 24);
+            Rivi(lasku, "B", 1, 20, 0, 24);
+            lasku.TallennaLasku();
+            lasku.dataGridView1.CurrentCell = lasku.dataGridView1.Rows[2].Cells["Koodi"];
+            AsiakasTests.Osa<System.Windows.Forms.ToolStripButton>(lasku, "tsbtnPoistaRivi").PerformClick();
+            Assert.Equal(12.4m, lasku.LaskeYhteensa());
+            lasku.TallennaLasku();
+            lasku.Close();
+
+            Assert.Equal(12.4, new Global().LaskunSumma(6000), 6);
+            Assert.Equal("A", new Global().Hae_Asetus("L_tiedot", "group_concat(Koodi)", "Lasku_nro", "6000"));
+        }
+
         internal static int Sivuja(object lahettaja, PrintPageEventHandler sivu)
         {
             int sivuja = 0;
