@@ -136,7 +136,8 @@ namespace Selrivan
                 dtpErapvm.Value = DateTime.Today.AddDays(14);
                 if (cmbMaksuehdot.Items.Count > 0)
                 {
-                    cmbMaksuehdot.SelectedIndex = 0;
+                    // The text, as a customer's own terms may have replaced it.
+                    cmbMaksuehdot.Text = cmbMaksuehdot.Items[0].ToString();
                 }
                 if (cmbValuutta.Items.Count > 0)
                 {
@@ -611,7 +612,8 @@ namespace Selrivan
             tl.Kieli1 = Kieli1;
             tl.Kieli2 = Kieli2;
             tl.TulostaSaaja(80, 40, gb.Lisenssi(gb.Hae_Asetus("Yritys", "Nimi", "ID_Y", "1"), gb.Hae_lisenssi()), e);
-            tl.TulostaOsoite(110, 90, gb.Hae_Asetus("Asiakas", "Nimi", "ID", id), gb.Hae_Asetus("Asiakas", "Yhteys", "ID", id),
+            // Y first: six address lines with the business ID end above the rows at Y 250.
+            tl.TulostaOsoite(95, 90, gb.Hae_Asetus("Asiakas", "Nimi", "ID", id), gb.Hae_Asetus("Asiakas", "Yhteys", "ID", id),
                 gb.Hae_Asetus("Asiakas", "Osoite", "ID", id), gb.Hae_Asetus("Asiakas", "Postiosoite", "ID", id),
                 gb.Hae_Asetus("Asiakas", "Maa", "ID", id), gb.Hae_Asetus("Asiakas", "Ytunnus", "ID", id), e);
             tl.TulostaYrityksenTiedot(40, FooterY, 800, Kieli1, Kieli2, e);
@@ -628,9 +630,9 @@ namespace Selrivan
             // Each column: setting (empty = always), key of its label, column, right edge or left x.
             string[,] sarakkeet = {
                 { "SarakeKoodi", "Koodi", "Koodi", "80" }, { "", "Nimike", "Nimeke", "160" },
-                { "", "Maara", "Maara", "470" }, { "", "Yksikko", "Yksikko", "475" },
-                { "SarakeHinta", "Hinta", "Hinta", "570" }, { "SarakeVHinta", "VHinta", "VHinta", "630" },
-                { "SarakeAle", "Ale", "Ale", "670" }, { "", "Alv", "Alv", "705" },
+                { "", "Maara", "Maara", "400" }, { "", "Yksikko", "Yksikko", "405" },
+                { "SarakeHinta", "Hinta", "Hinta", "510" }, { "SarakeVHinta", "VHinta", "VHinta", "600" },
+                { "SarakeAle", "Ale", "Ale", "650" }, { "", "Alv", "Alv", "695" },
                 { "SarakeVeroton", "Veroton", "Veroton", "760" }, { "", "Yhteensa", "Verollinen", "810" } };
             bool[] nayta = new bool[sarakkeet.GetLength(0)];
             for (int i = 0; i < nayta.Length; i++)
@@ -708,7 +710,11 @@ namespace Selrivan
                 tl.TulostaLaskunBoksit(24, 180, e);
                 Boksi("Pvm", dtpPvm.Value.ToString("dd.MM.yyyy"), 420, 110, Kieli1, e);
                 Boksi("LaskuNro", txtLaskuNro.Text, 420, 134, Kieli1, e);
-                Boksi("AsiakasNro", txtAsiakasID.Text, 420, 158, Kieli1, e);
+                // Esikatselu's loader, too, takes anything but False as on.
+                if (Asetus("TulostaAsNro") != "False")
+                {
+                    Boksi("AsiakasNro", txtAsiakasID.Text, 420, 158, Kieli1, e);
+                }
                 Boksi("Erapvm", dtpErapvm.Value.ToString("dd.MM.yyyy"), 420, 182, Kieli1, e);
                 Boksi("Viitenumero", txtViite.Text, 420, 206, Kieli1, e);
                 Boksi("Sivu", tulostusSivu.ToString(), 600, 86, Kieli1, e);
@@ -832,7 +838,11 @@ namespace Selrivan
         {
             Esikatselu ek = new Esikatselu();
             ek.tyyppi = cmbTyyppi.Text;
-            ek.ShowDialog(this);
+            if (ek.ShowDialog(this) == DialogResult.OK)
+            {
+                TulostaLasku = ek.cbxLasku.Checked;
+                TulostaLahete = ek.cbxLahete.Checked;
+            }
         }
 
         private void mnuTulosta_Click(object sender, EventArgs e)

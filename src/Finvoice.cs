@@ -187,7 +187,7 @@ namespace Selrivan
 				// literal T, then HH:mm:ss in local time.
 				DateTime dt = DateTime.Now;
 				string vm = dt.ToString("yyyy-MM-dd");
-				string vt = dt.ToString("HH:mm:ss");
+				string vt = dt.ToString("HH':'mm':'ss");
 
                 // Malli false means a user-chosen save; true means the sample path set in
                 // Finvoice_Load.

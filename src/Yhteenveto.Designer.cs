@@ -2329,6 +2329,7 @@ namespace Selrivan
             this.chbLasku.Size = new System.Drawing.Size(104, 20);
             this.chbLasku.TabIndex = 2;
             this.chbLasku.Text = "Lasku";
+            this.chbLasku.CheckedChanged += new System.EventHandler(this.chbLasku_CheckedChanged);
             // 
             // chbMaksukehoitus
             // 
@@ -2338,6 +2339,7 @@ namespace Selrivan
             this.chbMaksukehoitus.Size = new System.Drawing.Size(104, 24);
             this.chbMaksukehoitus.TabIndex = 6;
             this.chbMaksukehoitus.Text = "Maksukehoitus";
+            this.chbMaksukehoitus.CheckedChanged += new System.EventHandler(this.chbLasku_CheckedChanged);
             // 
             // chbTilausvahvistus
             // 
@@ -2347,6 +2349,7 @@ namespace Selrivan
             this.chbTilausvahvistus.Size = new System.Drawing.Size(104, 24);
             this.chbTilausvahvistus.TabIndex = 5;
             this.chbTilausvahvistus.Text = "Tilausvahvistus";
+            this.chbTilausvahvistus.CheckedChanged += new System.EventHandler(this.chbLasku_CheckedChanged);
             // 
             // chbKateiskuitti
             // 
@@ -2356,6 +2359,7 @@ namespace Selrivan
             this.chbKateiskuitti.Size = new System.Drawing.Size(104, 20);
             this.chbKateiskuitti.TabIndex = 3;
             this.chbKateiskuitti.Text = "Käteiskuitti";
+            this.chbKateiskuitti.CheckedChanged += new System.EventHandler(this.chbLasku_CheckedChanged);
             // 
             // chbTarjous
             // 
@@ -2365,6 +2369,7 @@ namespace Selrivan
             this.chbTarjous.Size = new System.Drawing.Size(104, 20);
             this.chbTarjous.TabIndex = 4;
             this.chbTarjous.Text = "Tarjous";
+            this.chbTarjous.CheckedChanged += new System.EventHandler(this.chbLasku_CheckedChanged);
             // 
             // chbOsto
             // 
