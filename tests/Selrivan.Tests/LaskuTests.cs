@@ -93,6 +93,35 @@ namespace Selrivan.Tests
             Assert.Equal("A", new Global().Hae_Asetus("L_tiedot", "group_concat(Koodi)", "Lasku_nro", "6000"));
         }
 
+        [Fact]
+        public void FinvoiceKirjoittaaRivitJaKellonajanKaksoispistein()
+        {
+            string kansio = Tietokanta.Uusi();
+            Dorsavio lasku = UusiLasku();
+            Rivi(lasku, "A", 2, 10, 0, 24);
+            Rivi(lasku, "B", 1, 5, 0, 14);
+            // Finvoice splits the seller's and the buyer's postal address into code and town.
+            new Global().TallennaAsetus("Yritys", "PostiOsoite", "00200 Espoo", "ID_Y", "1");
+            new Global().TallennaAsetus("Asiakas", "Postiosoite", "00100 Helsinki", "ID", "1");
+            typeof(Dorsavio).GetMethod("mnuFinvoice_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(lasku, new object[] { null, null });
+            Finvoice fv = null;
+            foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
+            {
+                fv = f as Finvoice ?? fv;
+            }
+            // The save of the Tallenna button: Malli off and the chosen file.
+            fv.Malli = false;
+            fv.Ffile = System.IO.Path.Combine(kansio, "lasku.xml");
+            fv.TalFinvoice();
+            fv.Close();
+
+            string xml = System.IO.File.ReadAllText(fv.Ffile);
+            Assert.Matches(@"<eb:Timestamp>\d{4}-\d{2}-\d{2}T\d{2}:\d{2}:\d{2}</eb:Timestamp>", xml);
+            // The empty row that takes the next typed row is not an invoice row.
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(xml, "<InvoiceRow>").Count);
+        }
+
         internal static int Sivuja(object lahettaja, PrintPageEventHandler sivu)
         {
             int sivuja = 0;
