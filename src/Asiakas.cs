@@ -395,6 +395,8 @@ namespace Selrivan
 				if(result == DialogResult.OK)
 				{
 					// Print raises PrintPage repeatedly until a page reports no more pages.
+					// A preview before leaves its own controller on the document under Mono.
+					PrintDocument1.PrintController = new System.Drawing.Printing.StandardPrintController();
 					PrintDocument1.Print();
 				}//end if
 			

@@ -465,6 +465,8 @@ namespace Selrivan
 				if(result == DialogResult.OK)
 				{
 					ps = this.PageSetupDialog1.PrinterSettings;
+					// A preview before leaves its own controller on the document under Mono.
+					this.PrintDocument1.PrintController = new System.Drawing.Printing.StandardPrintController();
 					this.PrintDocument1.Print();
 				}
 			}

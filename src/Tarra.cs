@@ -232,6 +232,8 @@ namespace Selrivan
 					DialogResult result = this.PrintDialog1.ShowDialog();
 					// Cancelling the dialog prints nothing.
 					if(result == DialogResult.OK){
+						// A preview before leaves its own controller on the document under Mono.
+						this.PrintDocument1.PrintController = new System.Drawing.Printing.StandardPrintController();
 						this.PrintDocument1.Print();
 					}
 

@@ -780,6 +780,8 @@ namespace Selrivan
 				
 				if ( dresult == DialogResult.OK )
 				{
+				    // A preview before leaves its own controller on the document under Mono.
+				    PrintDocument1.PrintController = new System.Drawing.Printing.StandardPrintController();
 				    PrintDocument1.Print();
 				}
 

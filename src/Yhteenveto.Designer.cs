@@ -167,6 +167,8 @@ namespace Selrivan
 
                 if (result == DialogResult.OK)
                 {
+                    // A preview before leaves its own controller on the document under Mono.
+                    PrintDocument1.PrintController = new System.Drawing.Printing.StandardPrintController();
                     PrintDocument1.Print();
                 }
 		    }
@@ -1507,6 +1509,8 @@ namespace Selrivan
                     if (result == DialogResult.OK)
                     {
                         ps = PrintDialog1.PrinterSettings;
+                        // A preview before leaves its own controller on the document under Mono.
+                        PrintDocument1.PrintController = new System.Drawing.Printing.StandardPrintController();
                         PrintDocument1.Print();
                     }
                     #endregion
