@@ -207,6 +207,9 @@ namespace Selrivan
             return Array.FindAll(dsLtiedot.Tables["L_tiedot"].Select(), rivi => !Tyhja(rivi));
         }
 
+        /// <summary>
+        /// Adds an empty row at the end when the table has none.
+        /// </summary>
         private void LisaaTyhjaRivi()
         {
             if (Rivit().Length == dsLtiedot.Tables["L_tiedot"].Select().Length)
@@ -300,6 +303,7 @@ namespace Selrivan
                 tuote.VieLaskuun = true;
                 if (tuote.ShowDialog(this) == DialogResult.OK)
                 {
+                    // The empty row is added again after the products, so it stays last.
                     foreach (DataRow tyhja in Array.FindAll(dsLtiedot.Tables["L_tiedot"].Select(), Tyhja))
                     {
                         tyhja.Delete();
