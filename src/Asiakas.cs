@@ -67,6 +67,7 @@ namespace Selrivan
 				//Write these statments at the top of save command
 				bindingSource1.EndEdit();
 				dataGridView1.EndEdit();
+				gb.PoistaTyhjatRivit(ds.Tables["Asiakas"]);
 				// Update sends only rows whose RowState is Added, Modified or Deleted, so
 				// unchanged customers cause no statements.
 				sQLiteDataAdapter1.Update(ds, "Asiakas");
@@ -145,6 +146,7 @@ namespace Selrivan
 						sQLiteDataAdapter1.SelectCommand.Parameters.AddWithValue("@Asiakas", Asiakas);
 					}//end if
 					sQLiteDataAdapter1.Fill(ds,"Asiakas");
+					gb.LisaaTyhjaRivi(ds.Tables["Asiakas"]);
 					// Rebinding after each Fill lets the grid pick up the refreshed table through
 					// bindingSource1.
 					bindingSource1.DataSource = ds.Tables["Asiakas"];
@@ -260,7 +262,7 @@ namespace Selrivan
                     DataTable tbl = ds.Tables["Asiakas"];
                     // Stops when every row is printed or the page holds five records; with 12
                     // customers the pages carry 5, 5 and 2.
-                    while (di <= ds.Tables["Asiakas"].Rows.Count - 1 & rc <= page_height)
+                    while (di <= gb.RivienMaara(tbl) - 1 & rc <= page_height)
                     {
 							  // The separator is drawn 20 below the current y, above the labels
 							  // that follow at y + 30. Each record then advances y by 190 in
@@ -356,7 +358,7 @@ namespace Selrivan
                     // After the last row, di goes back to 0 so the next print starts at the top.
                     // Otherwise HasMorePages makes PrintDocument call this handler again, and it
                     // continues from the same di on page Sivu + 1.
-                    if (di >= ds.Tables["Asiakas"].Rows.Count)
+                    if (di >= gb.RivienMaara(tbl))
                     {
                     	e.HasMorePages = false;
                     	di = 0;
@@ -472,8 +474,8 @@ namespace Selrivan
 		/// <summary>
 		/// Copies the current row's cells into the card by grid column name and opens it modally.
 		/// It uses CurrentCell rather than e.RowIndex, so a double-click on a header still acts on
-		/// the selected row. A cell whose Value is null, as in the grid's empty new-row line, makes
-		/// ToString throw, and the catch shows the message instead of opening the card.
+		/// the selected row. On the grid's empty last row the card opens empty, and its Tallenna
+		/// adds a new customer.
 		/// </summary>
 		void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
@@ -677,6 +679,15 @@ namespace Selrivan
 			}//end try-catch
 		
 		}//end tsbtnPoista_Click
+
+		/// <summary>
+		/// A customer typed into the empty last row gets a new empty row after it
+		/// (Global.LisaaTyhjaRivi).
+		/// </summary>
+		void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+		{
+			gb.LisaaTyhjaRivi(ds.Tables["Asiakas"]);
+		}
 		
 		void tsbtnUusi_Click(object sender, EventArgs e)
 		{

@@ -746,6 +746,68 @@ namespace Selrivan
             return hakemisto == "default" ? AppDomain.CurrentDomain.BaseDirectory + "Varmuuskopiot" : hakemisto;
         }
 
+        // Rekisterien tyhjä viimeinen rivi ---------------------------
+
+        /// <summary>
+        /// The registers' grids have no new-row line: under Mono that line adds a row of its own
+        /// and fails when a typed one is left with Tab, Enter or a click. An empty row at the end
+        /// of the table takes the next row instead. A row is empty when the given columns (all
+        /// of them when none is given) hold nothing.
+        /// </summary>
+        public bool TyhjaRivi(DataRow rivi, params string[] sarakkeet)
+        {
+            if (rivi.RowState == DataRowState.Deleted)
+            {
+                return false;
+            }
+            foreach (DataColumn sarake in rivi.Table.Columns)
+            {
+                if ((sarakkeet.Length == 0 || Array.IndexOf(sarakkeet, sarake.ColumnName) >= 0) && rivi[sarake].ToString() != "")
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The number of rows without the empty last row.
+        /// </summary>
+        public int RivienMaara(DataTable taulu, params string[] sarakkeet)
+        {
+            int maara = taulu.Rows.Count;
+            if (maara > 0 && TyhjaRivi(taulu.Rows[maara - 1], sarakkeet))
+            {
+                maara--;
+            }
+            return maara;
+        }
+
+        /// <summary>
+        /// Adds an empty row at the end when the last row is not one.
+        /// </summary>
+        public void LisaaTyhjaRivi(DataTable taulu, params string[] sarakkeet)
+        {
+            if (RivienMaara(taulu, sarakkeet) == taulu.Rows.Count)
+            {
+                taulu.Rows.Add(taulu.NewRow());
+            }
+        }
+
+        /// <summary>
+        /// Drops the new rows that are empty, so that saving the table inserts none of them.
+        /// </summary>
+        public void PoistaTyhjatRivit(DataTable taulu, params string[] sarakkeet)
+        {
+            foreach (DataRow rivi in taulu.Select("", "", DataViewRowState.Added))
+            {
+                if (TyhjaRivi(rivi, sarakkeet))
+                {
+                    taulu.Rows.Remove(rivi);
+                }
+            }
+        }
+
         // Lisenssien tarkistamiseen tarvittavat funktiot ---------------------
 
         public string HashData(string s)

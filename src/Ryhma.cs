@@ -43,6 +43,7 @@ namespace Selrivan
                 da = new SQLiteDataAdapter(SQL, myconnection);
                 ds = new DataSet();
                 da.Fill(ds, "Ryhma");
+                gb.LisaaTyhjaRivi(ds.Tables["Ryhma"]);
                 bindingSource1.DataSource = ds.Tables["Ryhma"];
                 dataGridView1.DataSource = bindingSource1;
             }
@@ -71,6 +72,7 @@ namespace Selrivan
                 this.Validate();
                 bindingSource1.EndEdit();
                 dataGridView1.EndEdit();
+                gb.PoistaTyhjatRivit(ds.Tables["Ryhma"]);
                 da.Update(ds, "Ryhma");
                 Paivita();
             }
@@ -104,7 +106,7 @@ namespace Selrivan
                     {
                         bool Uniikki = true;
                         Int64 selattava_numero = Convert.ToInt64(e.FormattedValue);
-                        // Rows.Count - 1 leaves out the grid's last row, the new-row line, and the
+                        // Rows.Count - 1 leaves out the grid's last row, the empty one, and the
                         // edited row is skipped so it never matches itself. With numbers 1, 2, 5
                         // and row 0 changed to 5, row 2 matches and the edit is refused.
                         for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
@@ -141,6 +143,15 @@ namespace Selrivan
             {
                 MessageBox.Show(("Virhe!\n\n" + ex.Message + ex.StackTrace), "Dorsavio - laskutusohjelma", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
             }
+        }
+
+        /// <summary>
+        /// A group typed into the empty last row gets a new empty row after it
+        /// (Global.LisaaTyhjaRivi).
+        /// </summary>
+        private void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            gb.LisaaTyhjaRivi(ds.Tables["Ryhma"]);
         }
 
         private void tsbtnSulje_Click(object sender, EventArgs e)

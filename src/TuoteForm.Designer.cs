@@ -589,6 +589,7 @@ namespace Selrivan
 			dataGridViewCellStyle1.SelectionBackColor = System.Drawing.Color.FromArgb( ( (int)( ( (byte)( 255 ) ) ) ),  ( (int)( ( (byte)( 255 ) ) ) ),  ( (int)( ( (byte)( 192 ) ) ) ) );
 			dataGridViewCellStyle1.SelectionForeColor = System.Drawing.Color.Black;
 			this.dataGridView1.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+			this.dataGridView1.AllowUserToAddRows = false;
 			this.dataGridView1.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom )
 							| System.Windows.Forms.AnchorStyles.Left )
 							| System.Windows.Forms.AnchorStyles.Right ) ) );

@@ -240,6 +240,7 @@ namespace Selrivan
 				// This Fill overload skips the first aloitus result rows and keeps at most numero
 				// rows, so ds holds only the selected page.
 				da.Fill(ds,aloitus,numero,"TuoteR");
+				LisaaTyhjaRivi();
 				
 				// The grid binds through bindingSource1, whose EndEdit BtnTallClick calls before
 				// saving. Its position goes back to the first row first: Mono moves the grid to the
@@ -480,6 +481,7 @@ namespace Selrivan
 				Validate();
 				bindingSource1.EndEdit();								
 				dataGridView1.EndEdit();
+				gb.PoistaTyhjatRivit(ds.Tables["TuoteR"], "Koodi", "Nimike");
 				// Update sends an insert, update or delete for each changed row of the page,
 				// including rows removed with Poista, using the commands Paivitys attached to da.
 				da.Update(ds, "TuoteR");
@@ -653,7 +655,7 @@ namespace Selrivan
 					DataTable dt = ds2.Tables["TuoteR"];
 					// Stops at the end of the table or when the page's row budget is used up; Rivi
 					// restarts at 0 on every page, but di does not.
-					while(di <= ds2.Tables["TuoteR"].Rows.Count-1 &  Rivi <= Rivit )
+					while(di <= gb.RivienMaara(dt, "Koodi", "Nimike")-1 &  Rivi <= Rivit )
 					{
 						//Ensimmäisen rivin uuden sivun alkuun tulo
 						y = y+15;
@@ -744,7 +746,7 @@ namespace Selrivan
 					// Seuraavalle sivulle
 					//-------------------
 
-					if(di >= ds.Tables["TuoteR"].Rows.Count)
+					if(di >= gb.RivienMaara(dt, "Koodi", "Nimike"))
 					{
 						// Resetting di at the end lets the same document be printed or previewed
 						// again from the first row.
@@ -1111,8 +1113,8 @@ namespace Selrivan
 		{
 			try
 			{
-				// The grid counts its empty new-row line, so more than one row means at least one
-				// real row exists, and the second check keeps the new-row line itself from being
+				// The grid counts its empty last row, so more than one row means at least one
+				// real row exists, and the second check keeps the empty row itself from being
 				// removed. The DataRow is only marked deleted and reaches the database at the next
 				// Tallenna.
 				if(dataGridView1.Rows.Count > 1)
@@ -1183,6 +1185,19 @@ namespace Selrivan
 			// Mono raises CellValidated before it stores the edited value, so the prices are
 			// brought in step again once the edit has ended.
 			dataGridView1_CellValidated(sender, e);
+			LisaaTyhjaRivi();
+		}
+
+		/// <summary>
+		/// When products are edited (not picked), an empty last row takes the next product
+		/// (Global.LisaaTyhjaRivi); a row counts once it has a code or a name.
+		/// </summary>
+		private void LisaaTyhjaRivi()
+		{
+			if(VieLaskuun == false && ValitseT == false)
+			{
+				gb.LisaaTyhjaRivi(ds.Tables["TuoteR"], "Koodi", "Nimike");
+			}
 		}
 		
 		//******************************

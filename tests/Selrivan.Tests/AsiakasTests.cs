@@ -80,7 +80,8 @@ namespace Selrivan.Tests
         public void AsiakasrekisteriTulostuuViisiAsiakastaSivulle()
         {
             Tietokanta.Uusi();
-            for (int i = 2; i <= 7; i++)
+            // Ten customers fill two pages; the grid's empty last row is not printed.
+            for (int i = 2; i <= 10; i++)
             {
                 Asiakaskortti kortti = new Asiakaskortti();
                 kortti.txtAsiakas.Text = "Asiakas " + i;
@@ -98,6 +99,27 @@ namespace Selrivan.Tests
                 Assert.Equal(2, LaskuTests.Sivuja(rekisteri, sivu));
             }
             rekisteri.Close();
+        }
+
+        [Fact]
+        public void AsiakasKirjoitettunaRiviinTallentuuKerran()
+        {
+            Tietokanta.Uusi();
+            Asiakas rekisteri = new Asiakas();
+            rekisteri.Show();
+            System.Windows.Forms.DataGridView grid = Osa<System.Windows.Forms.DataGridView>(rekisteri, "dataGridView1");
+            using (new Viestit())
+            {
+                // The cash customer and the empty last row, which takes the new customer.
+                TuoteTests.Kirjoita(grid, 1, "Nimi", "Uusi Oy");
+                TuoteTests.Kirjoita(grid, 1, "Osoite", "Katu 5");
+                grid.CurrentCell = grid.Rows[2].Cells["Nimi"];
+                Osa<System.Windows.Forms.ToolStripButton>(rekisteri, "tsbtnTallenna").PerformClick();
+            }
+            rekisteri.Close();
+            Assert.Equal("Uusi Oy", Nimi("2"));
+            Assert.Equal("Katu 5", new Global().Hae_Asetus("Asiakas", "Osoite", "ID", "2"));
+            Assert.Equal("", Nimi("3"));
         }
     }
 }

@@ -36,5 +36,79 @@ namespace Selrivan.Tests
             Assert.Equal(1, tuotteet.Rows.Count);
             Assert.Equal(new object[] { "T2", 20.0, 14.0, 22.8 }, tuotteet.Rows[0].ItemArray);
         }
+
+        /// <summary>
+        /// Types a text into a cell as a user does: the cell becomes current, goes into edit mode
+        /// and takes the text; moving on to another cell ends the edit, as Tab or Enter does.
+        /// </summary>
+        internal static void Kirjoita(DataGridView grid, int rivi, string sarake, string teksti)
+        {
+            grid.CurrentCell = grid.Rows[rivi].Cells[sarake];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = teksti;
+        }
+
+        [Fact]
+        public void TuoteJaRyhmaKirjoitettunaRiviinTallentuvatKerran()
+        {
+            Tietokanta.Uusi();
+            Global gb = new Global();
+            Tuote tuote = new Tuote();
+            tuote.Show();
+            DataGridView grid = tuote.dataGridView1;
+            using (new Viestit())
+            {
+                // An empty register: the empty last row takes the product, and a new one follows.
+                Kirjoita(grid, 0, "Koodi", "X1");
+                Kirjoita(grid, 0, "Nimike", "Uusi tuote");
+                grid.CurrentCell = grid.Rows[1].Cells["Koodi"];
+                Assert.Equal(2, grid.Rows.Count);
+                AsiakasTests.Osa<ToolStripButton>(tuote, "tsbtnTallenna").PerformClick();
+
+                Ryhma ryhma = new Ryhma();
+                ryhma.Show();
+                DataGridView ryhmat = AsiakasTests.Osa<DataGridView>(ryhma, "dataGridView1");
+                Kirjoita(ryhmat, 0, "RyhmaNro", "1");
+                Kirjoita(ryhmat, 0, "RyhmaText", "Työt");
+                ryhmat.CurrentCell = ryhmat.Rows[1].Cells["RyhmaNro"];
+                AsiakasTests.Osa<ToolStripButton>(ryhma, "tsbtnTallenna").PerformClick();
+                ryhma.Close();
+            }
+            tuote.Close();
+
+            DataTable tuotteet = new DataTable();
+            new SQLiteDataAdapter("SELECT Koodi, Nimike FROM TuoteR", gb.dbYhteys()).Fill(tuotteet);
+            Assert.Equal(1, tuotteet.Rows.Count);
+            Assert.Equal(new object[] { "X1", "Uusi tuote" }, tuotteet.Rows[0].ItemArray);
+            DataTable ryhmarivit = new DataTable();
+            new SQLiteDataAdapter("SELECT RyhmaNro, RyhmaText FROM Ryhma", gb.dbYhteys()).Fill(ryhmarivit);
+            Assert.Equal(1, ryhmarivit.Rows.Count);
+            Assert.Equal(new object[] { 1L, "Työt" }, ryhmarivit.Rows[0].ItemArray);
+        }
+
+        [Fact]
+        public void SuodatusIlmanOsumiaJaNaytaKaikki()
+        {
+            Tietokanta.Uusi();
+            Global gb = new Global();
+            using (SQLiteConnection cn = new SQLiteConnection(gb.dbYhteys()))
+            {
+                cn.Open();
+                new SQLiteCommand("INSERT INTO TuoteR (Koodi, Nimike) VALUES ('T1', 'Yksi'), ('T2', 'Kaksi')", cn).ExecuteNonQuery();
+            }
+            Tuote tuote = new Tuote();
+            tuote.Show();
+            using (new Viestit())
+            {
+                AsiakasTests.Osa<TextBox>(tuote, "txtSKoodi").Text = "Z*";
+                AsiakasTests.Osa<Button>(tuote, "btnSuodata").PerformClick();
+                Assert.Equal(1, tuote.dataGridView1.Rows.Count);
+                AsiakasTests.Osa<Button>(tuote, "btnKaikki").PerformClick();
+            }
+            // The two products and the empty last row.
+            Assert.Equal(3, tuote.dataGridView1.Rows.Count);
+            Assert.Equal("T2", tuote.dataGridView1.Rows[1].Cells["Koodi"].Value);
+            tuote.Close();
+        }
     }
 }
