@@ -196,8 +196,9 @@ namespace Selrivan
 				else
 					LaskuFile = Polku;
 
-				// Append is false, so an existing file at the path is overwritten on each run.
-				StreamWriter LaskuNroLuku = new StreamWriter(LaskuFile,false,System.Text.Encoding.Default);
+				// Append is false, so an existing file at the path is overwritten on each run. The
+				// bytes are in the encoding that the XML declaration below names.
+				StreamWriter LaskuNroLuku = new StreamWriter(LaskuFile,false,System.Text.Encoding.GetEncoding("ISO-8859-15"));
 
                 // Only the saved copy gets the envelope. Its sender party comes from the company
                 // settings and its receiver party from the customer record keyed by AsiakasID,

@@ -103,6 +103,7 @@ namespace Selrivan.Tests
             // Finvoice splits the seller's and the buyer's postal address into code and town.
             new Global().TallennaAsetus("Yritys", "PostiOsoite", "00200 Espoo", "ID_Y", "1");
             new Global().TallennaAsetus("Asiakas", "Postiosoite", "00100 Helsinki", "ID", "1");
+            new Global().TallennaAsetus("Asiakas", "Nimi", "Ääninen Oy", "ID", "1");
             typeof(Dorsavio).GetMethod("mnuFinvoice_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                 .Invoke(lasku, new object[] { null, null });
             Finvoice fv = null;
@@ -120,6 +121,13 @@ namespace Selrivan.Tests
             Assert.Matches(@"<eb:Timestamp>\d{4}-\d{2}-\d{2}T\d{2}:\d{2}:\d{2}</eb:Timestamp>", xml);
             // The empty row that takes the next typed row is not an invoice row.
             Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(xml, "<InvoiceRow>").Count);
+
+            // The Finvoice message after the envelope, read in the encoding its declaration names.
+            byte[] tavut = System.IO.File.ReadAllBytes(fv.Ffile);
+            int alku = System.Text.Encoding.ASCII.GetString(tavut).IndexOf("<?xml");
+            System.Xml.XmlDocument viesti = new System.Xml.XmlDocument();
+            viesti.Load(new System.IO.MemoryStream(tavut, alku, tavut.Length - alku));
+            Assert.Equal("Ääninen Oy", viesti.SelectSingleNode("//BuyerOrganisationName").InnerText);
         }
 
         internal static int Sivuja(object lahettaja, PrintPageEventHandler sivu)
