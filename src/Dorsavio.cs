@@ -913,12 +913,14 @@ namespace Selrivan
         private void mnuPalauta_Click(object sender, EventArgs e)
         {
             new PalautaVarmuuskopio().ShowDialog(this);
+            AlustaLasku();
         }
 
         private void mnuDB2toDB3_Click(object sender, EventArgs e)
         {
             Update up = new Update();
             up.DB2toDB3();
+            AlustaLasku();
         }
 
         private void mnuLopeta_Click(object sender, EventArgs e)

@@ -81,23 +81,43 @@ namespace Selrivan.Tests
             Global gb = new Global();
             string nimi = "Testi_3_3_0_pvm_" + DateTime.Today.ToString("dd_MM_yyyy") + ".db3";
             File.Delete(Path.Combine(gb.VarmuuskopioHakemisto(), nimi));
+            ListViewItem kopio = null;
+            // The restore dialog of the main window's menu: the backup is chosen and restored.
+            Timer vastaa = new Timer();
+            vastaa.Interval = 200;
+            vastaa.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    PalautaVarmuuskopio palauta = f as PalautaVarmuuskopio;
+                    if (palauta != null && palauta.Visible)
+                    {
+                        vastaa.Stop();
+                        kopio = AsiakasTests.Osa<ListView>(palauta, "listView1").FindItemWithText(nimi);
+                        kopio.Selected = true;
+                        AsiakasTests.Osa<ToolStripButton>(palauta, "tsbtnPalauta").PerformClick();
+                        palauta.Close();
+                        return;
+                    }
+                }
+            };
+            Dorsavio lasku = new Dorsavio();
             using (new Viestit())
             {
                 new Update().AutoBackUp();
                 gb.TallennaAsetus("Asetukset", "Arvo", "4.0.0", "Nimi", "Versio");
-
-                PalautaVarmuuskopio palauta = new PalautaVarmuuskopio();
-                palauta.Show();
-                ListViewItem kopio = AsiakasTests.Osa<ListView>(palauta, "listView1").FindItemWithText(nimi);
-                Assert.NotNull(kopio);
-                Assert.Equal(DateTime.Today.ToString("dd.MM.yyyy"), kopio.SubItems[1].Text);
-                Assert.Equal("3.3.0", kopio.SubItems[2].Text);
-
-                kopio.Selected = true;
-                AsiakasTests.Osa<ToolStripButton>(palauta, "tsbtnPalauta").PerformClick();
-                palauta.Close();
+                gb.TallennaAsetus("Asetukset", "Arvo", "21 pv netto", "Nimi", "Maksu1");
+                lasku.AlustaLasku();
+                vastaa.Start();
+                typeof(Dorsavio).GetMethod("mnuPalauta_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(lasku, new object[] { null, null });
             }
+            vastaa.Stop();
+            Assert.Equal(DateTime.Today.ToString("dd.MM.yyyy"), kopio.SubItems[1].Text);
+            Assert.Equal("3.3.0", kopio.SubItems[2].Text);
             Assert.Equal("3.3.0", gb.Hae_Asetus("Asetukset", "Arvo", "Nimi", "Versio"));
+            // The invoice form offers the restored database's payment terms.
+            Assert.Equal("14 pv netto", lasku.cmbMaksuehdot.Items[0]);
         }
     }
 }
