@@ -746,6 +746,46 @@ namespace Selrivan
             return hakemisto == "default" ? AppDomain.CurrentDomain.BaseDirectory + "Varmuuskopiot" : hakemisto;
         }
 
+        // Valintaruudut ---------------------------------------------
+
+        /// <summary>
+        /// Mono's check box cell draws only a bool value as ticked, and a click on it stores True
+        /// whatever it held, so a tick could not be taken away. For a column whose TrueValue
+        /// "1" and FalseValue "0" are text, the box is drawn here from the value, and a click
+        /// stores the other value itself.
+        /// </summary>
+        public void Valintaruutu(DataGridViewCheckBoxColumn sarake)
+        {
+            DataGridView grid = sarake.DataGridView;
+            grid.CellPainting += delegate(object s, DataGridViewCellPaintingEventArgs e)
+            {
+                if (e.RowIndex >= 0 && e.ColumnIndex == sarake.Index)
+                {
+                    e.Paint(e.CellBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
+                    System.Drawing.Point kohta = new System.Drawing.Point(e.CellBounds.X + (e.CellBounds.Width - 13) / 2, e.CellBounds.Y + (e.CellBounds.Height - 13) / 2);
+                    CheckBoxRenderer.DrawCheckBox(e.Graphics, kohta, Valittu(e.Value) ? System.Windows.Forms.VisualStyles.CheckBoxState.CheckedNormal : System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedNormal);
+                    e.Handled = true;
+                }
+            };
+            grid.CellContentClick += delegate(object s, DataGridViewCellEventArgs e)
+            {
+                if (e.RowIndex >= 0 && e.ColumnIndex == sarake.Index)
+                {
+                    grid.CancelEdit();
+                    DataRow rivi = ((DataRowView)grid.Rows[e.RowIndex].DataBoundItem).Row;
+                    rivi[sarake.DataPropertyName] = Valittu(rivi[sarake.DataPropertyName]) ? sarake.FalseValue : sarake.TrueValue;
+                }
+            };
+        }
+
+        /// <summary>
+        /// True for a ticked box: "1", or True as Mono's check box cell writes it.
+        /// </summary>
+        public bool Valittu(object arvo)
+        {
+            return arvo != null && (arvo.ToString() == "1" || arvo.ToString() == "True");
+        }
+
         // Rekisterien tyhjä viimeinen rivi ---------------------------
 
         /// <summary>

@@ -132,6 +132,7 @@ namespace Selrivan
 			// The InitializeComponent() call is required for Windows Forms designer support.
 			//
 			InitializeComponent();
+			gb.Valintaruutu(Bool);
 		}
 		
 		/// <summary>

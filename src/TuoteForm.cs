@@ -79,6 +79,7 @@ namespace Selrivan
 			// The InitializeComponent() call is required for Windows Forms designer support.
 			//
 			InitializeComponent();
+			gb.Valintaruutu(Valitse);
 		}
 		
 	//******************************

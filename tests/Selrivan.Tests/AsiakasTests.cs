@@ -60,9 +60,16 @@ namespace Selrivan.Tests
             // The payment ends in a message box of success, which Viestit answers.
             using (new Viestit())
             {
-                // A box ticked in the grid: Mono's check box cell writes True, not the TrueValue 1.
+                // Boxes clicked in the grid: 6001 ticked, 6000 ticked and unticked again.
+                System.Windows.Forms.DataGridView grid = Osa<System.Windows.Forms.DataGridView>(s, "dataGridView1");
+                MethodInfo klikkaa = typeof(System.Windows.Forms.DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (int rivi in new[] { 0, 1, 0 })
+                {
+                    grid.CurrentCell = grid.Rows[rivi].Cells["Bool"];
+                    klikkaa.Invoke(grid, new object[] { new System.Windows.Forms.DataGridViewCellEventArgs(grid.Columns["Bool"].Index, rivi) });
+                }
                 DataTable laskut = Osa<DataSet>(s, "ds").Tables["Laskut"];
-                laskut.Select("LaskuNro = 6001")[0]["Bool"] = "True";
+                Assert.Equal("0", laskut.Select("LaskuNro = 6000")[0]["Bool"]);
                 Osa<System.Windows.Forms.ToolStripButton>(s, "toolStripButton2").PerformClick();
                 Assert.Equal("Maksettu", gb.Hae_Asetus("Laskut", "Maksettu", "LaskuNro", "6001"));
                 Assert.NotEqual("Maksettu", gb.Hae_Asetus("Laskut", "Maksettu", "LaskuNro", "6000"));
