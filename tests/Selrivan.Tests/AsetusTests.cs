@@ -12,24 +12,12 @@ namespace Selrivan.Tests
             Dorsavio lasku = new Dorsavio();
             lasku.AlustaLasku();
             // The options dialog is answered with Lähete on, Lasku off and OK.
-            Timer vastaa = new Timer();
-            vastaa.Interval = 200;
-            vastaa.Tick += delegate
+            Timer vastaa = Viestit.Vastaa<Esikatselu>(ek =>
             {
-                foreach (Form f in Application.OpenForms)
-                {
-                    Esikatselu ek = f as Esikatselu;
-                    if (ek != null && ek.Visible)
-                    {
-                        vastaa.Stop();
-                        ek.cbxLasku.Checked = false;
-                        ek.cbxLahete.Checked = true;
-                        AsiakasTests.Osa<Button>(ek, "btnOK").PerformClick();
-                        return;
-                    }
-                }
-            };
-            vastaa.Start();
+                ek.cbxLasku.Checked = false;
+                ek.cbxLahete.Checked = true;
+                AsiakasTests.Osa<Button>(ek, "btnOK").PerformClick();
+            });
             using (new Viestit())
             {
                 typeof(Dorsavio).GetMethod("mnuTulostusasetukset_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)

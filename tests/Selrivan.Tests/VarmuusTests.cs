@@ -83,24 +83,7 @@ namespace Selrivan.Tests
             File.Delete(Path.Combine(gb.VarmuuskopioHakemisto(), nimi));
             ListViewItem kopio = null;
             // The restore dialog of the main window's menu: the backup is chosen and restored.
-            Timer vastaa = new Timer();
-            vastaa.Interval = 200;
-            vastaa.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    PalautaVarmuuskopio palauta = f as PalautaVarmuuskopio;
-                    if (palauta != null && palauta.Visible)
-                    {
-                        vastaa.Stop();
-                        kopio = AsiakasTests.Osa<ListView>(palauta, "listView1").FindItemWithText(nimi);
-                        kopio.Selected = true;
-                        AsiakasTests.Osa<ToolStripButton>(palauta, "tsbtnPalauta").PerformClick();
-                        palauta.Close();
-                        return;
-                    }
-                }
-            };
+            Timer vastaa = null;
             Dorsavio lasku = new Dorsavio();
             using (new Viestit())
             {
@@ -108,7 +91,13 @@ namespace Selrivan.Tests
                 gb.TallennaAsetus("Asetukset", "Arvo", "4.0.0", "Nimi", "Versio");
                 gb.TallennaAsetus("Asetukset", "Arvo", "21 pv netto", "Nimi", "Maksu1");
                 lasku.AlustaLasku();
-                vastaa.Start();
+                vastaa = Viestit.Vastaa<PalautaVarmuuskopio>(palauta =>
+                {
+                    kopio = AsiakasTests.Osa<ListView>(palauta, "listView1").FindItemWithText(nimi);
+                    kopio.Selected = true;
+                    AsiakasTests.Osa<ToolStripButton>(palauta, "tsbtnPalauta").PerformClick();
+                    palauta.Close();
+                });
                 typeof(Dorsavio).GetMethod("mnuPalauta_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(lasku, new object[] { null, null });
             }

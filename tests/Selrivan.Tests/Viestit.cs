@@ -38,5 +38,30 @@ namespace Selrivan.Tests
         {
             ajastin.Stop();
         }
+
+        /// <summary>
+        /// Answers the first visible dialog of type T, opened modally later, with the given
+        /// steps. The returned timer is stopped once it has answered.
+        /// </summary>
+        public static Timer Vastaa<T>(Action<T> vastaus) where T : Form
+        {
+            Timer vastaa = new Timer();
+            vastaa.Interval = 200;
+            vastaa.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    T lomake = f as T;
+                    if (lomake != null && lomake.Visible)
+                    {
+                        vastaa.Stop();
+                        vastaus(lomake);
+                        return;
+                    }
+                }
+            };
+            vastaa.Start();
+            return vastaa;
+        }
     }
 }
