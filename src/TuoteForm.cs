@@ -654,6 +654,9 @@ namespace Selrivan
 					
 					//Tietokantahaku
 					DataTable dt = ds2.Tables["TuoteR"];
+					// The empty last row stays a new row, to be inserted once it is filled.
+					if(gb.RivienMaara(dt, "Koodi", "Nimike") < dt.Rows.Count)
+						dt.Rows[dt.Rows.Count-1].SetAdded();
 					// Stops at the end of the table or when the page's row budget is used up; Rivi
 					// restarts at 0 on every page, but di does not.
 					while(di <= gb.RivienMaara(dt, "Koodi", "Nimike")-1 &  Rivi <= Rivit )

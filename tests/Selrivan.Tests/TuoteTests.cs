@@ -58,6 +58,11 @@ namespace Selrivan.Tests
             DataGridView grid = tuote.dataGridView1;
             using (new Viestit())
             {
+                // Printing accepts the table's changes; the empty last row stays a new row.
+                System.Drawing.Printing.PrintPageEventHandler sivu = (System.Drawing.Printing.PrintPageEventHandler)System.Delegate.CreateDelegate(
+                    typeof(System.Drawing.Printing.PrintPageEventHandler), tuote,
+                    typeof(Tuote).GetMethod("PrintDocument1_PrintPage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance));
+                Assert.Equal(1, LaskuTests.Sivuja(tuote, sivu));
                 // An empty register: the empty last row takes the product, and a new one follows.
                 Kirjoita(grid, 0, "Koodi", "X1");
                 Kirjoita(grid, 0, "Nimike", "Uusi tuote");
