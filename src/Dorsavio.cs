@@ -196,7 +196,7 @@ namespace Selrivan
         /// </summary>
         private bool Tyhja(DataRow rivi)
         {
-            return string.Concat(rivi["Koodi"], rivi["Nimeke"], rivi["Maara"], rivi["Yksikko"], rivi["Hinta"], rivi["Ale"], rivi["Alv"]) == "";
+            return gb.TyhjaRivi(rivi, "Koodi", "Nimeke", "Maara", "Yksikko", "Hinta", "Ale", "Alv");
         }
 
         /// <summary>
