@@ -783,6 +783,8 @@ namespace Selrivan
 				PrintDocument1.DocumentName = "Tuoterekisteri";				
 				
 				DialogResult dresult = PrintDialog1.ShowDialog();
+				// The focus goes back to the form, as after the group editor (tsbtnRyhma_Click).
+				ActiveControl.Focus();
 				
 				if ( dresult == DialogResult.OK )
 				{
@@ -810,6 +812,7 @@ namespace Selrivan
 				PrintPreviewDialog1.Document = PrintDocument1;
 				PrintDocument1.DocumentName = "Tuoterekisteri";
 				PrintPreviewDialog1.ShowDialog();
+				ActiveControl.Focus();
 			}
 			catch(Exception tuloEsikatselu)
 			{
@@ -1271,6 +1274,13 @@ namespace Selrivan
 			cmbCol2.DataSource = dsR2.Tables[0];
 			cmbCol2.ValueMember = "RyhmaText";
 			cmbCol2.DisplayMember = cmbCol2.ValueMember;
+			// Mono gives the column's lists only to rows made after this, so the rows already in
+			// the grid (after the group editor) are given them here, as .NET does.
+			foreach(DataGridViewRow rivi in dataGridView1.Rows)
+			{
+				((DataGridViewComboBoxCell)rivi.Cells["RyhmaNro"]).DataSource = cmbCol.DataSource;
+				((DataGridViewComboBoxCell)rivi.Cells["RyhmaText"]).DataSource = cmbCol2.DataSource;
+			}
 			
 			//--- Lisätään ryhmien hakuun
 			//---- Poistetaan eventit päivittymisen ajaksi
@@ -1300,6 +1310,9 @@ namespace Selrivan
 		{
 			Ryhma ryhmat = new Ryhma();
 			ryhmat.ShowDialog();
+			// Under Mono no window manager gives the focus back when the dialog closes, and the grid
+			// then takes no keys (Escape does not cancel an edit); .NET gives it to the same control.
+			ActiveControl.Focus();
 			// Reloads the lists after the group editor closes so new or renamed groups can be
 			// chosen; rows already in the grid are not reloaded.
 			HaeRyhmat();

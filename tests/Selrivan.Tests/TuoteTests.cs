@@ -92,6 +92,54 @@ namespace Selrivan.Tests
         }
 
         [Fact]
+        public void RyhmienJalkeenUusiRyhmaValitaanVanhalleRivilleJaNappaimistoPalaaDialogeista()
+        {
+            Tietokanta.Uusi();
+            Global gb = new Global();
+            using (SQLiteConnection cn = new SQLiteConnection(gb.dbYhteys()))
+            {
+                cn.Open();
+                new SQLiteCommand("INSERT INTO Ryhma (RyhmaNro, RyhmaText) VALUES (10, 'Ruuvit'); INSERT INTO TuoteR (RyhmaID, Koodi, Nimike) VALUES (1, 'R1', 'Ruuvi')", cn).ExecuteNonQuery();
+            }
+            Tuote tuote = new Tuote();
+            tuote.Show();
+            DataGridView grid = tuote.dataGridView1;
+            using (new Viestit())
+            {
+                // The group editor, opened from Ryhmät, takes a new group and is closed.
+                Viestit.Vastaa<Ryhma>(ryhma =>
+                {
+                    DataGridView ryhmat = AsiakasTests.Osa<DataGridView>(ryhma, "dataGridView1");
+                    Kirjoita(ryhmat, 1, "RyhmaNro", "30");
+                    Kirjoita(ryhmat, 1, "RyhmaText", "Tulpat");
+                    ryhmat.CurrentCell = ryhmat.Rows[0].Cells["RyhmaNro"];
+                    AsiakasTests.Osa<ToolStripButton>(ryhma, "tsbtnTallenna").PerformClick();
+                    ryhma.Close();
+                });
+                AsiakasTests.Osa<ToolStripButton>(tuote, "tsbtnRyhma").PerformClick();
+                // The keys reach the form again (under Mono an Escape in a group cell was lost).
+                Assert.True(tuote.ActiveControl.Focused);
+
+                // The product already in the grid is given the new group and saved.
+                Kirjoita(grid, 0, "RyhmaNro", "30");
+                grid.CurrentCell = grid.Rows[0].Cells["Koodi"];
+                Assert.Equal("Tulpat", grid.Rows[0].Cells["RyhmaText"].Value);
+                AsiakasTests.Osa<ToolStripButton>(tuote, "tsbtnTallenna").PerformClick();
+
+                Viestit.Vastaa<PrintPreviewDialog>(esikatselu => esikatselu.Close());
+                AsiakasTests.Osa<ToolStripButton>(tuote, "tsbtnEsikatsele").PerformClick();
+                Assert.True(tuote.ActiveControl.Focused);
+            }
+            tuote.Close();
+
+            using (SQLiteConnection cn = new SQLiteConnection(gb.dbYhteys()))
+            {
+                cn.Open();
+                Assert.Equal(30L, new SQLiteCommand("SELECT Ryhma.RyhmaNro FROM TuoteR JOIN Ryhma ON TuoteR.RyhmaID = Ryhma.IDR WHERE Koodi = 'R1'", cn).ExecuteScalar());
+            }
+        }
+
+        [Fact]
         public void SuodatusIlmanOsumiaJaNaytaKaikki()
         {
             Tietokanta.Uusi();
