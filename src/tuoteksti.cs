@@ -257,6 +257,9 @@ namespace Selrivan
 			{
 				// On error the form stays open with whatever combos were filled so far.
 				MessageBox.Show(Exc.Message + Exc.StackTrace,"Virhe (Lue Excel)");	
+				// An empty table keeps the grid bound: Mono's DataGrid fails when the focus leaves
+				// it unbound (Peruuta).
+				dataGrid1.DataSource = new DataTable();
 			}
 			finally
 			{

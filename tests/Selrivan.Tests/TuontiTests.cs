@@ -1,6 +1,8 @@
 extern alias Selrivan;
 using System.Data;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 // The program's own stand-in, not the framework's types of the same names.
 using OleDbConnection = Selrivan::System.Data.OleDb.OleDbConnection;
@@ -43,6 +45,46 @@ namespace Selrivan.Tests
             Assert.Equal(new object[] { "Koodi", "Nimike", "Hinta" }, r.Rows[0].ItemArray);
             Assert.Equal(new object[] { "A1", "Ruuvi", 12.5.ToString() }, r.Rows[1].ItemArray);
             Assert.Equal(System.DBNull.Value, r.Rows[2]["F2"]);
+        }
+
+        [Fact]
+        public void VaaranTiedostonJalkeenPeruutaPalaaRekisteriin()
+        {
+            string tiedosto = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".txt");
+            File.WriteAllText(tiedosto, "ei Excel-tiedosto");
+            tuoteksti tuonti = new tuoteksti();
+            tuonti.Kohde = 0;
+            OpenFileDialog valinta = AsiakasTests.Osa<OpenFileDialog>(tuonti, "openFileDialog1");
+            // The file dialog is answered as a user does: the file's name, then Open.
+            Timer vastaa = new Timer();
+            vastaa.Interval = 200;
+            vastaa.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.GetType().Name == "DialogForm" && f.Visible)
+                    {
+                        vastaa.Stop();
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(valinta)).Text = tiedosto;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(valinta)).PerformClick();
+                        return;
+                    }
+                }
+            };
+            vastaa.Start();
+            using (new Viestit())
+            {
+                // The load fails with the form's own "Virhe (Lue Excel)" box and the form stays.
+                tuonti.Show();
+            }
+            Assert.True(tuonti.Visible);
+
+            // Peruuta takes the focus from the empty grid and closes the form.
+            AsiakasTests.Osa<DataGrid>(tuonti, "dataGrid1").Focus();
+            Button peruuta = AsiakasTests.Osa<Button>(tuonti, "btnPeruuta");
+            peruuta.Select();
+            peruuta.PerformClick();
+            Assert.True(tuonti.IsDisposed);
         }
     }
 }
