@@ -196,8 +196,13 @@ namespace Selrivan
         /// </summary>
         private bool Tyhja(DataRow rivi)
         {
-            return gb.TyhjaRivi(rivi, "Koodi", "Nimeke", "Maara", "Yksikko", "Hinta", "Ale", "Alv");
+            return gb.TyhjaRivi(rivi, Syotettavat);
         }
+
+        /// <summary>
+        /// The columns that are typed into an invoice row.
+        /// </summary>
+        private static readonly string[] Syotettavat = { "Koodi", "Nimeke", "Maara", "Yksikko", "Hinta", "Ale", "Alv" };
 
         /// <summary>
         /// The rows of the invoice, without the deleted and the empty ones.
@@ -208,14 +213,11 @@ namespace Selrivan
         }
 
         /// <summary>
-        /// Adds an empty row at the end when the table has none.
+        /// Adds an empty row at the end when the last row is not one.
         /// </summary>
         private void LisaaTyhjaRivi()
         {
-            if (Rivit().Length == dsLtiedot.Tables["L_tiedot"].Select().Length)
-            {
-                dsLtiedot.Tables["L_tiedot"].Rows.Add(dsLtiedot.Tables["L_tiedot"].NewRow());
-            }
+            gb.LisaaTyhjaRivi(dsLtiedot.Tables["L_tiedot"], Syotettavat);
         }
 
         /// <summary>
