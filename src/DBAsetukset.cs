@@ -151,6 +151,8 @@ namespace Selrivan {
                 // setting, not from the last folder that was typed or browsed.
                 this.txtTietokantaHakemisto.Text = "";
                 this.btnTietokanta.Enabled = false;
+                // The combo lists the databases of the install folder, as the box now names it.
+                HaeTietokannat();
             }
             else {
                 this.txtTietokantaHakemisto.Enabled = true;

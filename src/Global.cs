@@ -87,13 +87,14 @@ namespace Selrivan
 
             // When the file is missing the user is told and TietokantaAsetukset opens the settings
             // dialog, and that method calls dbYhteys again, so the prompt repeats until the
-            // settings point at an existing file. Every database helper below calls this method
-            // first, so any lookup can bring up the dialog.
+            // settings point at an existing file; the connection string is then built again from
+            // the new settings. Every database helper below calls this method first, so any
+            // lookup can bring up the dialog.
             if (!File.Exists(db_path))
             {
                 MessageBox.Show("Tietokantaa ei löytynyt. Määrittele tietokannan sijainti uudestaan.", "Virhe", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 TietokantaAsetukset();
-                return db_yhteys;
+                return dbYhteys();
             }
             else
             {
@@ -1080,14 +1081,14 @@ namespace Selrivan
                         // timestamp, so the list stays at five.
                         if (ds.Tables["Vakio"].Rows.Count < memo)
                         {
-                            // The timestamp is DateTime.Now.ToString() under the current culture
-                            // and goes into the SQL text, while Arvo and Kentta are bound as
-                            // parameters.
-                            komento = "INSERT INTO Vakio (Arvo, Kentta, Aikaleima) " + "VALUES(@Arvo, @Kentta,'" + DateTime.Now.ToString() + "');";
+                            // The timestamp is DateTime.Now as yyyy-MM-dd HH:mm:ss, which sorts
+                            // in time order as text, and goes into the SQL text, while Arvo and
+                            // Kentta are bound as parameters.
+                            komento = "INSERT INTO Vakio (Arvo, Kentta, Aikaleima) " + "VALUES(@Arvo, @Kentta,'" + DateTime.Now.ToString("yyyy-MM-dd HH':'mm':'ss") + "');";
                         }
                         else
                         {
-                            komento = "UPDATE Vakio SET Arvo = @Arvo, Aikaleima='" + DateTime.Now.ToString() + "' WHERE ID_V=" + ds.Tables["Vakio"].Rows[0]["ID_V"].ToString() + ";";
+                            komento = "UPDATE Vakio SET Arvo = @Arvo, Aikaleima='" + DateTime.Now.ToString("yyyy-MM-dd HH':'mm':'ss") + "' WHERE ID_V=" + ds.Tables["Vakio"].Rows[0]["ID_V"].ToString() + ";";
                         }
 
 

@@ -2,7 +2,7 @@
  * Restores the program's SQLite database from a .db3 backup. Loading lists each .db3 file in the
  * configured backup folder, with three values read from each file. The user picks a listed file or
  * browses for one. Both routes end in PalautaVarmuus, which warns, works out the current database
- * path from two settings, replaces that file with the chosen one and calls UpdateDB3. Errors are
+ * path from two settings, copies the chosen file over it and calls UpdateDB3. Errors are
  * shown with their stack trace.
  */
 using System;
@@ -108,16 +108,10 @@ namespace Selrivan
 
             if (result == DialogResult.Yes)
             {
-                // When no file exists at the target path nothing is copied, yet the two calls
-                // below still run.
-                if (File.Exists(TietokantaPolku))
-                {
-                    // The old file is deleted first because File.Copy without overwrite throws
-                    // when the target exists. If the copy then throws, the deleted file is not put
-                    // back.
-                    File.Delete(TietokantaPolku);
-                    File.Copy(TiedostoNimi, TietokantaPolku);
-                }
+                // The copy overwrites the current file, or puts one where it is missing. The old
+                // file is not deleted first, so a copy that throws (the current file chosen
+                // itself, for one) leaves it as it was.
+                File.Copy(TiedostoNimi, TietokantaPolku, true);
                 // Runs after the copy; the Versio value that gb.Hae_Asetus returns is passed to
                 // UpdateDB3.
                 String Versio = gb.Hae_Asetus("Asetukset", "Arvo", "Nimi", "Versio");

@@ -157,10 +157,9 @@ namespace Selrivan
                     double dblalv = 0;
                     // Tuotteiden vahinnan laskenta
                     gb.SQL = "SELECT * FROM TuoteR";
-                    // The product pass uses a new connection built from gb.dbYhteys(), not from
-                    // YhteysVanha. YhteysUusi keeps this new target, so every later block in this
-                    // call works against the gb.dbYhteys() database.
-                    YhteysUusi = new SQLiteConnection(gb.dbYhteys());
+                    // The product pass uses a new connection to the same YhteysVanha database, and
+                    // every later block in this call goes on with it.
+                    YhteysUusi = new SQLiteConnection(YhteysVanha);
                     SQLiteDataAdapter da = new SQLiteDataAdapter(gb.SQL, YhteysUusi);
                     ds = new DataSet();
                     // Fill opens the closed connection itself and closes it again, so no Open call
@@ -210,6 +209,8 @@ namespace Selrivan
                     da.Update(ds, "TuoteR");
                     YhteysUusi.Close();
                     YhteysUusi.Dispose();
+                    // The later steps open the connection again, so they get a new one.
+                    YhteysUusi = new SQLiteConnection(YhteysVanha);
                     Versio = "2.1.0";
                 }
                 else { }
@@ -410,9 +411,9 @@ namespace Selrivan
 
                     // Tuotteiden vahinnan laskenta
                     gb.SQL = "SELECT * FROM TuoteR";
-                    // Same connection target as the 2.0.5 pass, which is the database from
-                    // gb.dbYhteys().
-                    YhteysUusi = new SQLiteConnection(gb.dbYhteys());
+                    // Same connection target as the 2.0.5 pass, the database given by
+                    // YhteysVanha.
+                    YhteysUusi = new SQLiteConnection(YhteysVanha);
                     SQLiteDataAdapter da = new SQLiteDataAdapter(gb.SQL, YhteysUusi);
                     ds = new DataSet();
                     da.Fill(ds, "TuoteR");
@@ -1471,7 +1472,8 @@ namespace Selrivan
             }
             finally
             {
-
+                // A batch that threw leaves the connection open; it is released here.
+                YhteysUusi.Dispose();
             }
         }
         
@@ -1517,8 +1519,8 @@ namespace Selrivan
             // is copied to the backup folder under a fixed temporary name, and all later work
             // reads and changes only that copy, not the file the user picked. Only a copy whose
             // stored version is exactly 2.3.1 is imported; any other version gets a message
-            // instead. The import empties the current database, upgrades the copy to 2.5.0 with
-            // UpdateDB and copies the tables one by one.
+            // instead. The import upgrades the copy to 2.5.0 with UpdateDB, empties the current
+            // database and copies the tables one by one.
             Global gb = new Global();
             string UusiDb = UusiTietokanta + ".db3";
             // The import target is the database the program currently uses, given by
@@ -1603,6 +1605,15 @@ namespace Selrivan
                          // Shown before the long-running steps start.
                          MessageBox.Show("Tietokannan tuonti aloitetaan.\nTietokannan muunnoksessa saattaa mennä useita minuutteja.", "Tietokannan tuonti", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
+                         // Päivitetään vanha tietokanta versiosta 2.3.1 versioon 2.5.0. The copy is
+                         // upgraded before the target is emptied, and a copy that did not reach
+                         // 2.5.0 (UpdateDB has shown its error) is not imported.
+                         UpdateDB(versio, VanhaTietokantaYhteys);
+                         if (gb.HaeAsetusVanha(VanhaTietokantaYhteys, "Asetukset", "Arvo", "Nimi", "Versio") != "2.5.0")
+                         {
+                             return;
+                         }
+
                          // Ensin tyhjennetään uusi tietokanta.
                          gb.SQL = "";
                          // Empties the data tables of the target. Asetukset and Yritys keep their
@@ -1623,9 +1634,6 @@ namespace Selrivan
                          cmd1 = new SQLiteCommand(gb.SQL, Yhteys1);
                          cmd1.ExecuteNonQuery();
                          Yhteys1.Close();
-
-                         // Päivitetään vanha tietokanta versiosta 2.3.1 versioon 2.5.0
-                         UpdateDB(versio, VanhaTietokantaYhteys);
 
 
                          // Every helper keeps the source IDs, so invoices, lines and cost rows
@@ -2744,6 +2752,8 @@ namespace Selrivan
                     }
                     System.IO.File.Copy(Selrivan.Properties.Settings.Default.TietokantaHakemisto + "\\" + strSource, gb.VarmuuskopioHakemisto() + "\\" + destFile);
                 }
+                // Told only once the copy is made; a failed copy shows its error instead.
+                MessageBox.Show("Tietokanta on varmuuskopioitu.", "Dorsavio - laskutusohjelma", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
             {
@@ -2751,7 +2761,6 @@ namespace Selrivan
             }
             finally
             {
-                MessageBox.Show("Tietokanta on varmuuskopioitu.", "Dorsavio - laskutusohjelma", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -2763,15 +2772,15 @@ namespace Selrivan
                 // Rebuilds Yritys through a temporary table. All rows are copied into t1_backup,
                 // Yritys is dropped, Yritys is created again with the column list ending in IBAN2
                 // and SWIFT2, the rows are copied back and t1_backup is dropped. Both INSERT ...
-                // SELECT * statements match columns by position, so the source rows must have as
-                // many columns as t1_backup declares.
+                // SELECT statements match columns by position: the first adds the two new columns,
+                // empty, to the 19 columns of the Yritys that this update is for.
                 Global gb = new Global();
                 SQLiteConnection YhteysVanha = new SQLiteConnection(gb.dbYhteys());
 
                 gb.SQL = "CREATE TEMPORARY TABLE t1_backup(ID_Y INTEGER PRIMARY KEY,[Nimi] VARCHAR(254), [Osoite] VARCHAR(254), [PostiOsoite] VARCHAR(254), [Ytunnus] VARCHAR(64), [Koti] VARCHAR(254), [www] VARCHAR(254), [email] VARCHAR(254), [puh1] VARCHAR(254), [puh2] VARCHAR(254), [Faksi] VARCHAR(254), [Pankki] VARCHAR(254), [Tili] VARCHAR(254), [IBAN] VARCHAR(254), Lisenssi VARCHAR(64), Maa VARCHAR(64), SWIFT VARCHAR(64), Pankki2 VARCHAR(254), Tili2 VARCHAR(254), [IBAN2] VARCHAR(254), [SWIFT2] VARCHAR(254));";
                 // Copies by position: the n-th column of Yritys goes into the n-th column of
-                // t1_backup.
-                gb.SQL = gb.SQL + "INSERT INTO t1_backup SELECT * FROM Yritys;";
+                // t1_backup, and IBAN2 and SWIFT2 stay empty.
+                gb.SQL = gb.SQL + "INSERT INTO t1_backup SELECT *, NULL, NULL FROM Yritys;";
                 gb.SQL = gb.SQL + "DROP TABLE Yritys;";
                 gb.SQL = gb.SQL + "CREATE TABLE Yritys(ID_Y INTEGER PRIMARY KEY,[Nimi] VARCHAR(254), [Osoite] VARCHAR(254), [PostiOsoite] VARCHAR(254), [Ytunnus] VARCHAR(64), [Koti] VARCHAR(254), [www] VARCHAR(254), [email] VARCHAR(254), [puh1] VARCHAR(254), [puh2] VARCHAR(254), [Faksi] VARCHAR(254), [Pankki] VARCHAR(254), [Tili] VARCHAR(254), [IBAN] VARCHAR(254), Lisenssi VARCHAR(64), Maa VARCHAR(64), SWIFT VARCHAR(64), Pankki2 VARCHAR(254), Tili2 VARCHAR(254), [IBAN2] VARCHAR(254), [SWIFT2] VARCHAR(254));";
                 // Company IDs are copied back unchanged, so row ID_Y 1 keeps its number.
@@ -2831,6 +2840,7 @@ namespace Selrivan
                 YhteysVanha.Close();
 
                 YhteysVanha.Dispose();
+                YhteysVanha = new SQLiteConnection(gb.dbYhteys());
 
                 // Kaikille laskuille valuutaksi euro
                 gb.SQL = "UPDATE Laskut SET Valuutta='EUR';";

@@ -108,5 +108,91 @@ namespace Selrivan.Tests
             // The invoice form offers the restored database's payment terms.
             Assert.Equal("14 pv netto", lasku.cmbMaksuehdot.Items[0]);
         }
+
+        [Fact]
+        public void Versio205PaivitetaanAnnettuunTietokantaan()
+        {
+            string kansio = Tietokanta.Uusi();
+            string vanha = "Data Source=" + Path.Combine(kansio, "V205.db");
+            // The tables as they stood at 2.0.5, before the columns of the later steps.
+            Aja(vanha, "CREATE TABLE Asetukset(Nimi TEXT, Arvo TEXT); INSERT INTO Asetukset VALUES('Versio','2.0.5');"
+                + "CREATE TABLE Asiakas(ID INTEGER PRIMARY KEY, Nimi TEXT, Yhteys TEXT, Osoite TEXT, Postiosoite TEXT, Ytunnus TEXT);"
+                + "CREATE TABLE Laskut(ID_L INTEGER PRIMARY KEY, Asiakas INTEGER, LaskuNro INTEGER, Toimitus TEXT, Vkorko TEXT, pvm DATE, Erapvm DATE, Huomautus TEXT, Maksuehdot TEXT, Viitteenne TEXT, Viitteemme TEXT, Teksti TEXT, Tyyppi VARCHAR(64));"
+                + "CREATE TABLE L_tiedot(ID_LT INTEGER PRIMARY KEY, Lasku_nro INTEGER, Koodi TEXT, Nimeke TEXT, Maara DOUBLE, Hinta DOUBLE, Ale DOUBLE, Alv DOUBLE, Veroton REAL, Verollinen REAL);"
+                + "INSERT INTO L_tiedot (Lasku_nro, Koodi, Maara, Hinta, Ale, Alv) VALUES(1000, 'A', 2, 10, 0, 24);"
+                + "CREATE TABLE TuoteR(ID_T INTEGER PRIMARY KEY, Koodi TEXT, Nimike TEXT, Hinta DOUBLE, Alv DOUBLE); INSERT INTO TuoteR (Koodi, Hinta, Alv) VALUES('T', 10, 24);"
+                + "CREATE TABLE Yritys(ID_Y INTEGER PRIMARY KEY, Nimi TEXT, Osoite TEXT, PostiOsoite TEXT, Ytunnus TEXT, Koti TEXT, www TEXT, email TEXT, puh1 TEXT, puh2 TEXT, Faksi TEXT, Pankki TEXT, Tili TEXT, IBAN TEXT, Lisenssi TEXT);");
+            Global gb = new Global();
+            using (new Viestit())
+            {
+                new Update().UpdateDB("2.0.5", vanha);
+            }
+            Assert.Equal("2.5.0", gb.HaeAsetusVanha(vanha, "Asetukset", "Arvo", "Nimi", "Versio"));
+            Assert.Equal("12.4", gb.HaeAsetusVanha(vanha, "TuoteR", "CAST(VHinta AS TEXT)", "Koodi", "T"));
+            Assert.Equal("24.8", gb.HaeAsetusVanha(vanha, "L_tiedot", "CAST(Verollinen AS TEXT)", "Koodi", "A"));
+            // The program's own database is left as it was.
+            Assert.Equal("3.3.0", gb.Hae_Asetus("Asetukset", "Arvo", "Nimi", "Versio"));
+        }
+
+        [Fact]
+        public void PalautusTuoKopionPuuttuvanTilalleEikaNykyinenKatoa()
+        {
+            string kansio = Tietokanta.Uusi();
+            string nykyinen = Path.Combine(kansio, "Testi.db3");
+            string kopio = Path.Combine(kansio, "Kopio.db3");
+            File.Copy(nykyinen, kopio);
+            Aja("Data Source=" + kopio, "UPDATE Asetukset SET Arvo='Kopion selitys' WHERE Nimi='VarmuusSelitys'");
+            PalautaVarmuuskopio palauta = new PalautaVarmuuskopio();
+            // Had the copy not been made, the settings dialog would come and be pointed at the copy.
+            Timer asetukset = Viestit.Vastaa<DBAsetukset>(db =>
+            {
+                Selrivan.Properties.Settings.Default.Tietokanta = "Kopio.db3";
+                db.Close();
+            });
+            using (new Viestit())
+            {
+                // The current file chosen as the backup: the copy fails and the file stays.
+                Assert.NotNull(Record.Exception(() => palauta.PalautaVarmuus(nykyinen)));
+                Assert.True(File.Exists(nykyinen));
+
+                File.Delete(nykyinen);
+                palauta.PalautaVarmuus(kopio);
+            }
+            asetukset.Stop();
+            Assert.Equal("Testi.db3", Selrivan.Properties.Settings.Default.Tietokanta);
+            Assert.Equal("Kopion selitys", new Global().Hae_Asetus("Asetukset", "Arvo", "Nimi", "VarmuusSelitys"));
+        }
+
+        [Fact]
+        public void EpaonnistunutPaivitysEiTyhjennaNykyistaTietokantaa()
+        {
+            string kansio = Tietokanta.Uusi();
+            string vanha = Versio231(kansio);
+            // A copy the 2.5.0 step cannot upgrade: its invoice lines have VHinta already.
+            Aja("Data Source=" + vanha, "ALTER TABLE L_tiedot ADD VHinta REAL;");
+            using (new Viestit())
+            {
+                new Update().OhjattuDB2toDB3(vanha, "Vanha");
+            }
+            Assert.Equal("Käteisasiakas", new Global().Hae_Asetus("Asiakas", "Nimi", "ID", "1"));
+        }
+
+        [Fact]
+        public void VanhaanTietokantaanLisataanIbanJaValuutta()
+        {
+            Tietokanta.Uusi();
+            Global gb = new Global();
+            // The company and invoice tables as they were before the two updates.
+            Aja(gb.dbYhteys(), "ALTER TABLE Yritys DROP COLUMN IBAN2; ALTER TABLE Yritys DROP COLUMN SWIFT2; ALTER TABLE Yritys DROP COLUMN Valittaja; ALTER TABLE Yritys DROP COLUMN VerkkoLO;"
+                + "DROP TABLE Valuutta; ALTER TABLE Laskut DROP COLUMN Valuutta; INSERT INTO Laskut (LaskuNro) VALUES (6000);"
+                + "UPDATE Yritys SET Nimi = 'Myyjä Oy', Tili2 = 'FI21' WHERE ID_Y = 1;");
+            using (new Viestit())
+            {
+                new Update().dbIBAN();
+                new Update().dbVALUUTTA();
+                Assert.Equal("Myyjä Oy FI21 -", gb.Hae_Asetus("Yritys", "Nimi || ' ' || Tili2 || ' ' || IFNULL(IBAN2, '-')", "ID_Y", "1"));
+                Assert.Equal("EUR", gb.Hae_Asetus("Laskut", "Valuutta", "LaskuNro", "6000"));
+            }
+        }
     }
 }

@@ -5,11 +5,12 @@ namespace Selrivan.Tests
 {
     /// <summary>
     /// Answers the program's message boxes while a test runs by clicking each box's first
-    /// button: Yes where the box asks, otherwise OK.
+    /// button: Yes where the box asks, otherwise OK. The titles of the answered boxes are kept.
     /// </summary>
     sealed class Viestit : IDisposable
     {
         readonly Timer ajastin = new Timer();
+        public readonly System.Collections.Generic.List<string> Otsikot = new System.Collections.Generic.List<string>();
 
         public Viestit()
         {
@@ -20,6 +21,7 @@ namespace Selrivan.Tests
                 {
                     if (f.GetType().Name == "MessageBoxForm")
                     {
+                        Otsikot.Add(f.Text);
                         foreach (Control c in f.Controls)
                         {
                             if (c is Button)
