@@ -142,12 +142,12 @@ namespace Selrivan
                     if (cbxLogo.Checked == true)
                 {
                     gb.SQL = gb.SQL + "; UPDATE Asetukset Set Arvo='" + true + "' WHERE Nimi='Logo'";
-                    gb.SVeroton = "True";
+                    gb.TLogo = "True";
                 }
                 else
                 {
                     gb.SQL = gb.SQL + "; UPDATE Asetukset Set Arvo='" + false + "' WHERE Nimi='Logo'";
-                    gb.SVeroton = "False";
+                    gb.TLogo = "False";
                 }
 
                 // The customer number flag is stored as True or False like the others, but the

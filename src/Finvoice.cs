@@ -277,19 +277,20 @@ namespace Selrivan
 				LaskuNroLuku.WriteLine("</SellerAccountDetails>");
 				LaskuNroLuku.WriteLine("</SellerInformationDetails>");
 				LaskuNroLuku.WriteLine("<BuyerPartyDetails>");
-				// Buyer values come straight from the public fields set by the caller, with
-				// AsiakasID serving as the buyer identifier.
+				// Buyer values come from the public fields set by the caller, with AsiakasID
+				// serving as the buyer identifier; name, street and contact are escaped like the
+				// seller name, and so are those of the delivery party below.
 				LaskuNroLuku.WriteLine("<BuyerPartyIdentifier>" + AsiakasID + "</BuyerPartyIdentifier>");
-				LaskuNroLuku.WriteLine("<BuyerOrganisationName>" + Nimi + "</BuyerOrganisationName>");
+				LaskuNroLuku.WriteLine("<BuyerOrganisationName>" + System.Security.SecurityElement.Escape(Nimi) + "</BuyerOrganisationName>");
 				LaskuNroLuku.WriteLine("<BuyerOrganisationTaxCode>" + Ytunnus + "</BuyerOrganisationTaxCode>");
 				LaskuNroLuku.WriteLine("<BuyerPostalAddressDetails>");
-				LaskuNroLuku.WriteLine("<BuyerStreetName>" + Osoite + "</BuyerStreetName>");
+				LaskuNroLuku.WriteLine("<BuyerStreetName>" + System.Security.SecurityElement.Escape(Osoite) + "</BuyerStreetName>");
 				LaskuNroLuku.WriteLine("<BuyerTownName>" + APpaikka + "</BuyerTownName>");
 				LaskuNroLuku.WriteLine("<BuyerPostCodeIdentifier>" + APnumero + "</BuyerPostCodeIdentifier>");
 				LaskuNroLuku.WriteLine("<CountryName>" + Maa + "</CountryName>");
 				LaskuNroLuku.WriteLine("</BuyerPostalAddressDetails>");
 				LaskuNroLuku.WriteLine("</BuyerPartyDetails>");
-				LaskuNroLuku.WriteLine("<BuyerContactPersonName>" + Yhteys + "</BuyerContactPersonName>");
+				LaskuNroLuku.WriteLine("<BuyerContactPersonName>" + System.Security.SecurityElement.Escape(Yhteys) + "</BuyerContactPersonName>");
 				
 				int l;
 
@@ -312,15 +313,15 @@ namespace Selrivan
 					}
 					LaskuNroLuku.WriteLine("<DeliveryPartyDetails>");
 					LaskuNroLuku.WriteLine("<DeliveryPartyIdentifier>" + gb.Hae_Asetus("Asiakas","Ytunnus","ID",TAsNro) + "</DeliveryPartyIdentifier>");
-					LaskuNroLuku.WriteLine("<DeliveryOrganisationName>" + gb.Hae_Asetus("Asiakas","Nimi","ID",TAsNro) + "</DeliveryOrganisationName>");
+					LaskuNroLuku.WriteLine("<DeliveryOrganisationName>" + System.Security.SecurityElement.Escape(gb.Hae_Asetus("Asiakas","Nimi","ID",TAsNro)) + "</DeliveryOrganisationName>");
 					LaskuNroLuku.WriteLine("<DeliveryPostalAddressDetails>");
-					LaskuNroLuku.WriteLine("<DeliveryStreetName>" + gb.Hae_Asetus("Asiakas","Osoite","ID",TAsNro) + "</DeliveryStreetName>");
+					LaskuNroLuku.WriteLine("<DeliveryStreetName>" + System.Security.SecurityElement.Escape(gb.Hae_Asetus("Asiakas","Osoite","ID",TAsNro)) + "</DeliveryStreetName>");
 					LaskuNroLuku.WriteLine("<DeliveryTownName>" + TPpaikka + "</DeliveryTownName>");
 					LaskuNroLuku.WriteLine("<DeliveryPostCodeIdentifier>" + TPnumero + "</DeliveryPostCodeIdentifier>");
 					LaskuNroLuku.WriteLine("<CountryName>" + gb.Hae_Asetus("Asiakas","Maa","ID",TAsNro) + "</CountryName>");
 					LaskuNroLuku.WriteLine("</DeliveryPostalAddressDetails>");
 					LaskuNroLuku.WriteLine("</DeliveryPartyDetails>");
-					LaskuNroLuku.WriteLine("<DeliveryContactPersonName>" + gb.Hae_Asetus("Asiakas","Yhteys","ID",TAsNro) + "</DeliveryContactPersonName>");
+					LaskuNroLuku.WriteLine("<DeliveryContactPersonName>" + System.Security.SecurityElement.Escape(gb.Hae_Asetus("Asiakas","Yhteys","ID",TAsNro)) + "</DeliveryContactPersonName>");
 				}
 				LaskuNroLuku.WriteLine("<InvoiceDetails>");
 				LaskuNroLuku.WriteLine("<InvoiceTypeCode>INV01</InvoiceTypeCode>");
@@ -434,7 +435,7 @@ namespace Selrivan
 						decimal muoto=System.Convert.ToDecimal(ds.Tables["L_tiedot"].Rows[Q]["Veroton"]);
 						LaskuNroLuku.WriteLine("<RowVatExcludedAmount AmountCurrencyIdentifier=\"" + Valuutta + "\">" + muoto.ToString("0.00") + "</RowVatExcludedAmount>");
 					}
-					if (!Convert.IsDBNull(ds.Tables["L_tiedot"].Rows[Q]["Veroton"]) | ds.Tables["L_tiedot"].Rows[Q]["Veroton"].ToString() != "")
+					if (!Convert.IsDBNull(ds.Tables["L_tiedot"].Rows[Q]["Verollinen"]) | ds.Tables["L_tiedot"].Rows[Q]["Verollinen"].ToString() != "")
 					{
 						decimal muoto=System.Convert.ToDecimal(ds.Tables["L_tiedot"].Rows[Q]["Verollinen"]);
 						LaskuNroLuku.WriteLine("<RowAmount AmountCurrencyIdentifier=\"" + Valuutta + "\">" + muoto.ToString("0.00") + "</RowAmount>");

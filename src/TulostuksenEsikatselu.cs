@@ -437,13 +437,13 @@ namespace Selrivan
                 if (cbxLogo.Checked)
                 {
                     gb.SQL = gb.SQL + "; UPDATE Asetukset Set Arvo='True' WHERE Nimi='Logo'";
-                    gb.SVeroton = "True";
+                    gb.TLogo = "True";
                 }
 
                 else
                 {
                     gb.SQL = gb.SQL + "; UPDATE Asetukset Set Arvo='False' WHERE Nimi='Logo'";
-                    gb.SVeroton = "False";
+                    gb.TLogo = "False";
                 }
 
                 if (cbxViivakoodi.Checked)
@@ -584,6 +584,7 @@ namespace Selrivan
         private void tsbtn100_Click(object sender, EventArgs e)
         {
             printPreviewControl1.Zoom = 1;
+            printPreviewControl2.Zoom = 1;
         }
 
         private void tsbtn75_Click(object sender, EventArgs e)

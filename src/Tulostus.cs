@@ -129,8 +129,7 @@ namespace Selrivan
             // Converts the double to float by way of text; ToString and Parse both use the current
             // culture, so the decimal separator matches in both steps and the value survives.
             Pen_paksu.Width = float.Parse(paksuus.ToString());
-            paksuus = 0.511811023622047249190952788116969;
-            Pen_ohut.Width = float.Parse(paksuus.ToString());
+            Pen_ohut.Width = float.Parse(0.511811023622047249190952788116969.ToString());
 
             PenBlueOhut.Width = float.Parse(0.511811023622047249190952788116969.ToString());
             PenBluePaksu.Width = float.Parse(1.96850393700787402.ToString());
@@ -381,8 +380,9 @@ namespace Selrivan
 
                     a = 0;
 
-                    // The remainder is appended as a two-digit pair so the string stays even; 5
-                    // becomes 05, while 66 is appended as it is.
+                    // The remainder is appended as a two-character pair so the string stays even;
+                    // 5 becomes 05, while 66 is appended as it is, and 100, 101 and 102, which no
+                    // digit pair stands for, become X0, X1 and X2.
                     if ((Vertkoodi % 103) < 10)
                     {
                         sKoodi = sKoodi + "0" + Math.Truncate(Vertkoodi % 103).ToString();
@@ -390,7 +390,7 @@ namespace Selrivan
                     else
                         if ((Vertkoodi % 103) >= 100)
                         {
-                            sKoodi = sKoodi + Math.Truncate(Vertkoodi % 103).ToString().Substring(0, 2);
+                            sKoodi = sKoodi + "X" + Math.Truncate(Vertkoodi % 103 - 100).ToString();
                         }
                         else
                         {
@@ -406,8 +406,8 @@ namespace Selrivan
                         Test = a;
                         koodi = sKoodi.Substring(a, 2);
 
-                        // Each two-digit pair from 00 to 99 selects its own 11-module pattern of
-                        // ones and zeros.
+                        // Each two-digit pair from 00 to 99, and each check pair X0 to X2, selects
+                        // its own 11-module pattern of ones and zeros.
                         if (koodi.ToString() == "00") { ViivaKood = ViivaKood + "11011001100"; }
                         else if (koodi.ToString() == "01") { ViivaKood = ViivaKood + "11001101100"; }
                         else if (koodi.ToString() == "02") { ViivaKood = ViivaKood + "11001100110"; }
@@ -508,6 +508,9 @@ namespace Selrivan
                         else if (koodi.ToString() == "97") { ViivaKood = ViivaKood + "11110101000"; }
                         else if (koodi.ToString() == "98") { ViivaKood = ViivaKood + "11110100010"; }
                         else if (koodi.ToString() == "99") { ViivaKood = ViivaKood + "10111011110"; }
+                        else if (koodi.ToString() == "X0") { ViivaKood = ViivaKood + "10111101110"; }
+                        else if (koodi.ToString() == "X1") { ViivaKood = ViivaKood + "11101011110"; }
+                        else if (koodi.ToString() == "X2") { ViivaKood = ViivaKood + "11110101110"; }
                         else if (koodi.ToString() == "0") { ViivaKood = ViivaKood + "10111101110"; }
 
                         a = a + 2;

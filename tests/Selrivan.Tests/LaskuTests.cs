@@ -103,7 +103,7 @@ namespace Selrivan.Tests
             // Finvoice splits the seller's and the buyer's postal address into code and town.
             new Global().TallennaAsetus("Yritys", "PostiOsoite", "00200 Espoo", "ID_Y", "1");
             new Global().TallennaAsetus("Asiakas", "Postiosoite", "00100 Helsinki", "ID", "1");
-            new Global().TallennaAsetus("Asiakas", "Nimi", "Ääninen Oy", "ID", "1");
+            new Global().TallennaAsetus("Asiakas", "Nimi", "Ääninen & <Poika> Oy", "ID", "1");
             typeof(Dorsavio).GetMethod("mnuFinvoice_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                 .Invoke(lasku, new object[] { null, null });
             Finvoice fv = null;
@@ -127,7 +127,7 @@ namespace Selrivan.Tests
             int alku = System.Text.Encoding.ASCII.GetString(tavut).IndexOf("<?xml");
             System.Xml.XmlDocument viesti = new System.Xml.XmlDocument();
             viesti.Load(new System.IO.MemoryStream(tavut, alku, tavut.Length - alku));
-            Assert.Equal("Ääninen Oy", viesti.SelectSingleNode("//BuyerOrganisationName").InnerText);
+            Assert.Equal("Ääninen & <Poika> Oy", viesti.SelectSingleNode("//BuyerOrganisationName").InnerText);
         }
 
         internal static int Sivuja(object lahettaja, PrintPageEventHandler sivu)
@@ -164,6 +164,51 @@ namespace Selrivan.Tests
             // A second run starts again from the first row.
             Assert.Equal(3, Sivuja(lasku, lasku.PrintDocument1_PrintPage));
             Assert.Equal(1, Sivuja(lasku, lasku.printDocumen_Lahete));
+        }
+
+        [Fact]
+        public void ViivakoodinTarkisteSadastaYlospainOnOmaMerkkinsa()
+        {
+            Tietokanta.Uusi();
+            Global gb = new Global();
+            string tili = "FI21 1234 5600 0007 85";
+            DateTime era = new DateTime(2027, 1, 31);
+            // A reference whose Code 128 check value (105 plus each digit pair times its place,
+            // modulo 103) is 100 or more.
+            string viite = null;
+            int pareja = 0;
+            long tarkiste = 0;
+            for (int n = 1000; viite == null; n++)
+            {
+                string koodi = "4" + gb.FIBAN(tili) + gb.FYhteensa("12,50") + "000" + gb.FViite(gb.Viite(n.ToString())) + gb.FErapvm(era);
+                long summa = 105;
+                for (int i = 0; i < koodi.Length; i += 2)
+                {
+                    summa += long.Parse(koodi.Substring(i, 2)) * (i / 2 + 1);
+                }
+                if (summa % 103 >= 100)
+                {
+                    viite = gb.Viite(n.ToString());
+                    pareja = koodi.Length / 2;
+                    tarkiste = summa % 103;
+                }
+            }
+            // The bars drawn ten times wider, and each module read at its middle.
+            using (Bitmap kuva = new Bitmap(5000, 60))
+            using (Graphics g = Graphics.FromImage(kuva))
+            {
+                g.Clear(Color.White);
+                g.ScaleTransform(10, 1);
+                new Tulostus().Viivakoodi(10, tili, "12,50", viite, era, new PrintPageEventArgs(g, new Rectangle(0, 0, 500, 60), new Rectangle(0, 0, 500, 60), new PageSettings()));
+                int moduuleja = 11 + pareja * 11 + 11 + 13;
+                string viivat = "";
+                for (int a = 0; a < moduuleja; a++)
+                {
+                    viivat += kuva.GetPixel((int)((80 + 413.3858 / moduuleja * a) * 10), 30).R < 128 ? "1" : "0";
+                }
+                string merkki = new[] { "10111101110", "11101011110", "11110101110" }[tarkiste - 100];
+                Assert.Equal(merkki + "1100011101011", viivat.Substring(moduuleja - 24));
+            }
         }
     }
 }
