@@ -115,8 +115,9 @@ namespace Selrivan
                             {
                                 continue;
                             }
-                            Int64 rivin_numero = Convert.ToInt64(dataGridView1.Rows[i].Cells["RyhmaNro"].FormattedValue);
-                            if (selattava_numero == rivin_numero)
+                            // A row whose number is still empty matches nothing.
+                            Int64 rivin_numero;
+                            if (Int64.TryParse(Convert.ToString(dataGridView1.Rows[i].Cells["RyhmaNro"].FormattedValue), out rivin_numero) && selattava_numero == rivin_numero)
                             {
                                 Uniikki = false;
                             }

@@ -648,15 +648,12 @@ namespace Selrivan
 					string TalletaRyhma = "";
 					bool varjo=true;
 	
-					//----Hyväksyy muutokset
-					ds2 = ds;
+					//----Hyväksyy muutokset, in a copy, so the grid's unsaved changes stay for Tallenna
+					ds2 = ds.Copy();
 					ds2.AcceptChanges();
 					
 					//Tietokantahaku
 					DataTable dt = ds2.Tables["TuoteR"];
-					// The empty last row stays a new row, to be inserted once it is filled.
-					if(gb.RivienMaara(dt, "Koodi", "Nimike") < dt.Rows.Count)
-						dt.Rows[dt.Rows.Count-1].SetAdded();
 					// Stops at the end of the table or when the page's row budget is used up; Rivi
 					// restarts at 0 on every page, but di does not.
 					while(di <= gb.RivienMaara(dt, "Koodi", "Nimike")-1 &  Rivi <= Rivit )

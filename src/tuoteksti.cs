@@ -269,14 +269,17 @@ namespace Selrivan
 		
 		/// <summary>
 		/// Runs on thread t and inserts every row of Tuote into TuoteR inside one transaction, so
-		/// the rows are committed together only after the loop finishes.
+		/// the rows are committed together only after the loop finishes. The form's controls are
+		/// touched on the form's own thread, and the form closes there once the save has ended.
 		/// </summary>
 		private void TallennaTuote()
 		{
+			try
+			{
 			AlkuAika = System.DateTime.Now;
 			AikaIndex = 0;
 			
-			progressBar1.Maximum=ds.Tables["Tuote"].Rows.Count;
+			Invoke((MethodInvoker)delegate { progressBar1.Maximum=ds.Tables["Tuote"].Rows.Count; });
 			
 			Con.Open();
 			SQLiteCommand command = new SQLiteCommand();
@@ -289,6 +292,7 @@ namespace Selrivan
 
 			for(int i = 0; i <= ds.Tables["Tuote"].Rows.Count-1; i++)
 			{
+				command.Parameters.Clear();
 				command.Parameters.AddWithValue("@koodi",ds.Tables["Tuote"].Rows[i]["Koodi"]);
 				command.Parameters.AddWithValue("@nimike",ds.Tables["Tuote"].Rows[i]["Nimike"]);
 				// Prices are turned into text and any comma becomes a dot, so a value formatted as
@@ -303,11 +307,18 @@ namespace Selrivan
 				command.ExecuteNonQuery();
 			}
 		
-			// Commit runs once after the last row; if an insert throws first, it is never reached.
+			// Commit runs once after the last row; if an insert throws first, it is never reached,
+			// and closing the connection below rolls the rows back.
 			transaction.Commit();
 			Con.Close();
 
-			MessageBox.Show("Tuotteiden tuonti tietokantaan onnistui."); 			
+			Invoke((MethodInvoker)delegate { MessageBox.Show("Tuotteiden tuonti tietokantaan onnistui."); Close(); });
+			}
+			catch(Exception Exc) when (!(Exc is System.Threading.ThreadAbortException))
+			{
+				Con.Close();
+				Invoke((MethodInvoker)delegate { MessageBox.Show(Exc.Message + Exc.StackTrace + " " ,"Virhe (Tuo tuoterekisteriin)"); Close(); });
+			}
 		}
 
 		/// <summary>
@@ -358,11 +369,15 @@ namespace Selrivan
 			finally
 			{
 				// Runs after either branch and after any error: hides the thread buttons and
-				// closes the form.
+				// closes the form, unless the product save still runs on its thread, which closes
+				// the form itself.
+				if(t == null || !t.IsAlive)
+				{
 				btnTJatka.Visible=false;
 				btnTLopeta.Visible=false;
 				btnTPysäytä.Visible=false;
 				Close();
+				}
 			}
 
 

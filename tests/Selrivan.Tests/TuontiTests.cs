@@ -54,8 +54,29 @@ namespace Selrivan.Tests
             File.WriteAllText(tiedosto, "ei Excel-tiedosto");
             tuoteksti tuonti = new tuoteksti();
             tuonti.Kohde = 0;
+            Valitse(tuonti, tiedosto);
+            using (new Viestit())
+            {
+                // The load fails with the form's own "Virhe (Lue Excel)" box and the form stays.
+                tuonti.Show();
+            }
+            Assert.True(tuonti.Visible);
+
+            // Peruuta takes the focus from the empty grid and closes the form.
+            AsiakasTests.Osa<DataGrid>(tuonti, "dataGrid1").Focus();
+            Button peruuta = AsiakasTests.Osa<Button>(tuonti, "btnPeruuta");
+            peruuta.Select();
+            peruuta.PerformClick();
+            Assert.True(tuonti.IsDisposed);
+        }
+
+        /// <summary>
+        /// Answers the import form's file dialog, opened later, as a user does: the file's name,
+        /// then Open.
+        /// </summary>
+        static void Valitse(tuoteksti tuonti, string tiedosto)
+        {
             OpenFileDialog valinta = AsiakasTests.Osa<OpenFileDialog>(tuonti, "openFileDialog1");
-            // The file dialog is answered as a user does: the file's name, then Open.
             Timer vastaa = new Timer();
             vastaa.Interval = 200;
             vastaa.Tick += delegate
@@ -72,19 +93,49 @@ namespace Selrivan.Tests
                 }
             };
             vastaa.Start();
+        }
+
+        [Fact]
+        public void TuotteetTallentuvatTaulukostaJaLomakeSulkeutuuTallennuksenJalkeen()
+        {
+            Tietokanta.Uusi();
+            DataSet ds = new DataSet();
+            DataTable t = ds.Tables.Add("Tuotteet");
+            t.Columns.Add("Koodi", typeof(string));
+            t.Columns.Add("Nimike", typeof(string));
+            t.Columns.Add("Hinta", typeof(double));
+            t.Rows.Add("A1", "Ruuvi", 12.5);
+            t.Rows.Add("B2", "Mutteri", 3.0);
+            string tiedosto = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xls");
+            WorkbookEngine.CreateWorkbook(ds, tiedosto);
+
+            tuoteksti tuonti = new tuoteksti();
+            tuonti.Kohde = 0;
+            Valitse(tuonti, tiedosto);
+            tuonti.Show();
+            AsiakasTests.Osa<ComboBox>(tuonti, "cbxKoodi").Text = "F1";
+            AsiakasTests.Osa<ComboBox>(tuonti, "cbxNimike").Text = "F2";
+            AsiakasTests.Osa<ComboBox>(tuonti, "cbxHinta").Text = "F3";
             using (new Viestit())
             {
-                // The load fails with the form's own "Virhe (Lue Excel)" box and the form stays.
-                tuonti.Show();
+                AsiakasTests.Osa<Button>(tuonti, "btnMuunna").PerformClick();
+                AsiakasTests.Osa<Button>(tuonti, "btnTuo").PerformClick();
+                // The save goes on on its own thread with the form open, which closes after it.
+                Assert.False(tuonti.IsDisposed);
+                System.DateTime raja = System.DateTime.Now.AddSeconds(30);
+                while (!tuonti.IsDisposed && System.DateTime.Now < raja)
+                {
+                    Application.DoEvents();
+                }
             }
-            Assert.True(tuonti.Visible);
-
-            // Peruuta takes the focus from the empty grid and closes the form.
-            AsiakasTests.Osa<DataGrid>(tuonti, "dataGrid1").Focus();
-            Button peruuta = AsiakasTests.Osa<Button>(tuonti, "btnPeruuta");
-            peruuta.Select();
-            peruuta.PerformClick();
             Assert.True(tuonti.IsDisposed);
+
+            // The sheet's header row is a row too (HDR=No).
+            DataTable tuotteet = new DataTable();
+            new System.Data.SQLite.SQLiteDataAdapter("SELECT Koodi, Nimike, Hinta FROM TuoteR ORDER BY ID_T", new Global().dbYhteys()).Fill(tuotteet);
+            Assert.Equal(3, tuotteet.Rows.Count);
+            Assert.Equal(new object[] { "A1", "Ruuvi", 12.5 }, tuotteet.Rows[1].ItemArray);
+            Assert.Equal(new object[] { "B2", "Mutteri", 3.0 }, tuotteet.Rows[2].ItemArray);
         }
     }
 }

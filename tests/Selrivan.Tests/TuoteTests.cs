@@ -27,6 +27,11 @@ namespace Selrivan.Tests
             using (new Viestit())
             {
                 AsiakasTests.Osa<ToolStripButton>(tuote, "tsbtnPoista").PerformClick();
+                // A page printed before Tallenna leaves the changes to be saved.
+                System.Drawing.Printing.PrintPageEventHandler sivu = (System.Drawing.Printing.PrintPageEventHandler)System.Delegate.CreateDelegate(
+                    typeof(System.Drawing.Printing.PrintPageEventHandler), tuote,
+                    typeof(Tuote).GetMethod("PrintDocument1_PrintPage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance));
+                Assert.Equal(1, LaskuTests.Sivuja(tuote, sivu));
                 AsiakasTests.Osa<ToolStripButton>(tuote, "tsbtnTallenna").PerformClick();
             }
             tuote.Close();
@@ -58,7 +63,7 @@ namespace Selrivan.Tests
             DataGridView grid = tuote.dataGridView1;
             using (new Viestit())
             {
-                // Printing accepts the table's changes; the empty last row stays a new row.
+                // A page printed first; the empty last row stays a new row.
                 System.Drawing.Printing.PrintPageEventHandler sivu = (System.Drawing.Printing.PrintPageEventHandler)System.Delegate.CreateDelegate(
                     typeof(System.Drawing.Printing.PrintPageEventHandler), tuote,
                     typeof(Tuote).GetMethod("PrintDocument1_PrintPage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance));
