@@ -414,7 +414,7 @@ namespace Selrivan
                     {
                         summa +=(Convert.ToDouble(Yhteenveto_taulukko[i, 3]) - a)* (Convert.ToDouble(Yhteenveto_taulukko[i, 3]) - a);
                     }
-                    laskettu = System.Math.Sqrt(summa/(LaskujenLukumaara-1));
+                    laskettu = System.Math.Sqrt(summa/System.Math.Max(LaskujenLukumaara-1, 1));
 
                     FY = FY + 20;
                     FX = 80;
@@ -435,7 +435,7 @@ namespace Selrivan
                     {
                         summa += (Convert.ToDouble(Yhteenveto_taulukko[i, 4]) - a)* (Convert.ToDouble(Yhteenveto_taulukko[i, 4]) - a);
                     }
-                    laskettu = System.Math.Sqrt(summa/(LaskujenLukumaara-1));
+                    laskettu = System.Math.Sqrt(summa/System.Math.Max(LaskujenLukumaara-1, 1));
 
                     FY = FY + 20;
                     FX = 80;
@@ -596,6 +596,10 @@ namespace Selrivan
             		if (e2 >= g2) {
             			g2 = e2;
             		}
+            		// Two years without invoices still get a scale.
+            		if (g2 == 0) {
+            			g2 = 1;
+            		}
             		a2 = g2;
             		while (a2 > 10) {
             			a2 = a2 / 10;
@@ -721,6 +725,9 @@ namespace Selrivan
 			    {
 				    e.HasMorePages = false;
 				    di = 0;
+				    // A print from the preview runs the pages again, with the totals and statistics.
+				    TyhjaSivu = true;
+				    TulostaTilastot = cbxTilastot.Checked;
 			    }
 			    else
 			    {
@@ -1010,17 +1017,17 @@ namespace Selrivan
 
                         if (dALV == 10)
                         {
-                            alv10 = alv10 + (dHinta * dMaara * (dALV / 100));
+                            alv10 = alv10 + (dHinta * dMaara * (1 - dAle / 100) * (dALV / 100));
                             ALVtila[2] = "1";
                         }
                         else if (dALV == 14)
                         {
-                            alv14 = alv14 + (dHinta * dMaara * (dALV / 100));
+                            alv14 = alv14 + (dHinta * dMaara * (1 - dAle / 100) * (dALV / 100));
                             ALVtila[1] = "1";
                         }
                         else if (dALV == 25.5)
                         {
-                            alv25 = alv25 + (dHinta * dMaara * (dALV / 100));
+                            alv25 = alv25 + (dHinta * dMaara * (1 - dAle / 100) * (dALV / 100));
                             ALVtila[0] = "1";
                         }
                         else
@@ -1075,6 +1082,7 @@ namespace Selrivan
                     adapter.SelectCommand.CommandText = gb.SQL;
                     adapter.SelectCommand.Parameters.Clear();
                     adapter.SelectCommand.Parameters.AddWithValue("@id", Yhteenveto_taulukko[j, 1]);
+                    if (ds.Tables.Contains("Asiakas_Yht")) ds.Tables["Asiakas_Yht"].Clear();
                     adapter.Fill(ds, "Asiakas_Yht");
                     foreach (DataRow dr in ds.Tables["Asiakas_Yht"].Rows)
                     {
@@ -1460,6 +1468,7 @@ namespace Selrivan
                 if (rbtLasku.Checked == true)
                 {
                     PrintDocument1.DefaultPageSettings.Landscape = true;
+                    PageSetupDialog1.Document = PrintDocument1;
                     PageSetupDialog1.ShowDialog();
                     PrintPreviewDialog1.Document = this.PrintDocument1;
                     PrintPreviewDialog1.ShowDialog();
@@ -1467,6 +1476,7 @@ namespace Selrivan
                 else
                 {
                     printDocument2.DefaultPageSettings.Landscape = true;
+                    PageSetupDialog1.Document = printDocument2;
                     PageSetupDialog1.ShowDialog();
                     PrintPreviewDialog1.Document = printDocument2;
                     PrintPreviewDialog1.ShowDialog();
@@ -1502,16 +1512,18 @@ namespace Selrivan
                         this.TulostaTilastot = false;
                         this.TyhjaSivu = true;
                     }
-                    PrintDocument1.DefaultPageSettings.Landscape = true;
-                    PrintDialog1.Document = PrintDocument1;
+                    // The invoice-level report, or the row-level one of printDocument2.
+                    System.Drawing.Printing.PrintDocument Asiakirja = rbtLasku.Checked ? PrintDocument1 : printDocument2;
+                    Asiakirja.DefaultPageSettings.Landscape = true;
+                    PrintDialog1.Document = Asiakirja;
                     DialogResult result = PrintDialog1.ShowDialog();
 
                     if (result == DialogResult.OK)
                     {
                         ps = PrintDialog1.PrinterSettings;
                         // A preview before leaves its own controller on the document under Mono.
-                        PrintDocument1.PrintController = new System.Drawing.Printing.StandardPrintController();
-                        PrintDocument1.Print();
+                        Asiakirja.PrintController = new System.Drawing.Printing.StandardPrintController();
+                        Asiakirja.Print();
                     }
                     #endregion
                 }
