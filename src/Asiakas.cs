@@ -355,13 +355,15 @@ namespace Selrivan
 
                     }//end while
 
-                    // After the last row, di goes back to 0 so the next print starts at the top.
+                    // After the last row, di goes back to 0 and Sivu to 1 so the next print starts
+                    // at the top on page 1.
                     // Otherwise HasMorePages makes PrintDocument call this handler again, and it
                     // continues from the same di on page Sivu + 1.
                     if (di >= gb.RivienMaara(tbl))
                     {
                     	e.HasMorePages = false;
                     	di = 0;
+                    	Sivu = 1;
                     }//end if
 					else
 					{
@@ -392,7 +394,7 @@ namespace Selrivan
 				di = 0;
 				Sivu = 1;
 				PrintDialog1.Document = PrintDocument1;
-				PrintDocument1.DocumentName = "Tuoterekisteri";
+				PrintDocument1.DocumentName = "Asiakasrekisteri";
 				DialogResult result = PrintDialog1.ShowDialog();
 				if(result == DialogResult.OK)
 				{
@@ -418,7 +420,7 @@ namespace Selrivan
 				// The preview renders its pages through the same PrintPage handler, so it uses and
 				// resets the same di and Sivu.
 				PrintPreviewDialog1.Document = PrintDocument1;
-				PrintDocument1.DocumentName = "Tuoterekisteri";
+				PrintDocument1.DocumentName = "Asiakasrekisteri";
 				PrintPreviewDialog1.ShowDialog();
 			}//end try
 			catch(Exception bs)

@@ -200,9 +200,9 @@ namespace Selrivan
 					for ( int s  = 0; s <= dt.Columns.Count -1; s++){
 						// Multiplication comes before the integer division. With 3 columns and 8
 						// rows, column 2 starts at 20 + 1652/3 = 570 and row 1 at 20 + 1196/8 =
-						// 169.
-						x = 20 + s * 826 / Convert.ToInt16(updSarakkeet.Value);
-						y = 20 + r * 1196 / Convert.ToInt16(updRivit.Value);
+						// 169. The sheet as built counts, not the spinners changed since.
+						x = 20 + s * 826 / dt.Columns.Count;
+						y = 20 + r * 1196 / dt.Rows.Count;
 						location.X = x;
 						location.Y = y;
 					     // Untouched cells hold DBNull, whose text is empty, so blank labels draw

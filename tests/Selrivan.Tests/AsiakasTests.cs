@@ -128,5 +128,26 @@ namespace Selrivan.Tests
             Assert.Equal("Katu 5", new Global().Hae_Asetus("Asiakas", "Osoite", "ID", "2"));
             Assert.Equal("", Nimi("3"));
         }
+
+        [Fact]
+        public void TarraArkkiTulostuuMuodostetunKokoisenaVaikkaValitsimetMuuttuvat()
+        {
+            Tarra tarra = new Tarra();
+            tarra.Show();
+            // A sheet of 3 x 8 labels, one filled, then the spinners turned to 0.
+            Osa<System.Windows.Forms.ToolStripButton>(tarra, "tsbtnMuodosta").PerformClick();
+            Osa<System.Windows.Forms.DataGridView>(tarra, "dataGridView1").Rows[1].Cells[2].Value = "Oy Testi Ab";
+            Osa<System.Windows.Forms.NumericUpDown>(tarra, "updSarakkeet").Value = 0;
+            Osa<System.Windows.Forms.NumericUpDown>(tarra, "updRivit").Value = 0;
+            System.Drawing.Printing.PrintPageEventHandler sivu = (System.Drawing.Printing.PrintPageEventHandler)System.Delegate.CreateDelegate(
+                typeof(System.Drawing.Printing.PrintPageEventHandler), tarra,
+                typeof(Tarra).GetMethod("PrintDocument1_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance));
+            using (Viestit viestit = new Viestit())
+            {
+                Assert.Equal(1, LaskuTests.Sivuja(tarra, sivu));
+                Assert.DoesNotContain("Virhe. Sivun tulostus", viestit.Otsikot);
+            }
+            tarra.Close();
+        }
     }
 }
