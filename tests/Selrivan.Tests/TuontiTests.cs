@@ -13,8 +13,10 @@ namespace Selrivan.Tests
 {
     public class TuontiTests
     {
-        [Fact]
-        public void WorkbookEnginenTaulukkoLuetaanTakaisinSamoinKuinTuotekstiLukee()
+        /// <summary>
+        /// A workbook of one sheet, Tuotteet: a header row and two products.
+        /// </summary>
+        static string Tyokirja()
         {
             DataSet ds = new DataSet();
             DataTable t = ds.Tables.Add("Tuotteet");
@@ -25,6 +27,13 @@ namespace Selrivan.Tests
             t.Rows.Add("B2", null, 3.0);
             string tiedosto = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xls");
             WorkbookEngine.CreateWorkbook(ds, tiedosto);
+            return tiedosto;
+        }
+
+        [Fact]
+        public void WorkbookEnginenTaulukkoLuetaanTakaisinSamoinKuinTuotekstiLukee()
+        {
+            string tiedosto = Tyokirja();
 
             // The calls of tuoteksti: the first sheet from the schema table, then SELECT * of it.
             string strConn = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + tiedosto + @";Extended Properties=""Excel 8.0;HDR=No;IMEX=1""";
@@ -77,41 +86,20 @@ namespace Selrivan.Tests
         static void Valitse(tuoteksti tuonti, string tiedosto)
         {
             OpenFileDialog valinta = AsiakasTests.Osa<OpenFileDialog>(tuonti, "openFileDialog1");
-            Timer vastaa = new Timer();
-            vastaa.Interval = 200;
-            vastaa.Tick += delegate
+            Viestit.VastaaDialogi(() =>
             {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f.GetType().Name == "DialogForm" && f.Visible)
-                    {
-                        vastaa.Stop();
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(valinta)).Text = tiedosto;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(valinta)).PerformClick();
-                        return;
-                    }
-                }
-            };
-            vastaa.Start();
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(valinta)).Text = tiedosto;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(valinta)).PerformClick();
+            });
         }
 
         [Fact]
         public void TuotteetTallentuvatTaulukostaJaLomakeSulkeutuuTallennuksenJalkeen()
         {
             Tietokanta.Uusi();
-            DataSet ds = new DataSet();
-            DataTable t = ds.Tables.Add("Tuotteet");
-            t.Columns.Add("Koodi", typeof(string));
-            t.Columns.Add("Nimike", typeof(string));
-            t.Columns.Add("Hinta", typeof(double));
-            t.Rows.Add("A1", "Ruuvi", 12.5);
-            t.Rows.Add("B2", "Mutteri", 3.0);
-            string tiedosto = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xls");
-            WorkbookEngine.CreateWorkbook(ds, tiedosto);
-
             tuoteksti tuonti = new tuoteksti();
             tuonti.Kohde = 0;
-            Valitse(tuonti, tiedosto);
+            Valitse(tuonti, Tyokirja());
             tuonti.Show();
             AsiakasTests.Osa<ComboBox>(tuonti, "cbxKoodi").Text = "F1";
             AsiakasTests.Osa<ComboBox>(tuonti, "cbxNimike").Text = "F2";
@@ -135,7 +123,7 @@ namespace Selrivan.Tests
             new System.Data.SQLite.SQLiteDataAdapter("SELECT Koodi, Nimike, Hinta FROM TuoteR ORDER BY ID_T", new Global().dbYhteys()).Fill(tuotteet);
             Assert.Equal(3, tuotteet.Rows.Count);
             Assert.Equal(new object[] { "A1", "Ruuvi", 12.5 }, tuotteet.Rows[1].ItemArray);
-            Assert.Equal(new object[] { "B2", "Mutteri", 3.0 }, tuotteet.Rows[2].ItemArray);
+            Assert.Equal(new object[] { "B2", System.DBNull.Value, 3.0 }, tuotteet.Rows[2].ItemArray);
         }
     }
 }

@@ -65,5 +65,30 @@ namespace Selrivan.Tests
             vastaa.Start();
             return vastaa;
         }
+
+        /// <summary>
+        /// Answers the first visible common dialog (file, print), opened later, with the given
+        /// steps; under Mono each is a form of its own. The returned timer is stopped once it
+        /// has answered.
+        /// </summary>
+        public static Timer VastaaDialogi(Action vastaus)
+        {
+            Timer vastaa = new Timer();
+            vastaa.Interval = 200;
+            vastaa.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.GetType().Name == "DialogForm" && f.Visible)
+                    {
+                        vastaa.Stop();
+                        vastaus();
+                        return;
+                    }
+                }
+            };
+            vastaa.Start();
+            return vastaa;
+        }
     }
 }

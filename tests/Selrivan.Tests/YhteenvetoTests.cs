@@ -64,21 +64,8 @@ namespace Selrivan.Tests
                 AsiakasTests.Osa<PrintDocument>(yhteenveto, nimi).BeginPrint += (s, e) => { tulostettu = asiakirja; e.Cancel = true; };
             }
             // The print dialog is answered with its OK button.
-            Timer vastaa = new Timer();
-            vastaa.Interval = 200;
-            vastaa.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f.GetType().Name == "DialogForm" && f.Visible)
-                    {
-                        vastaa.Stop();
-                        ((Button)typeof(PrintDialog).GetField("accept_button", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tulostus)).PerformClick();
-                        return;
-                    }
-                }
-            };
-            vastaa.Start();
+            Timer vastaa = Viestit.VastaaDialogi(() =>
+                ((Button)typeof(PrintDialog).GetField("accept_button", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tulostus)).PerformClick());
             using (new Viestit())
             {
                 AsiakasTests.Osa<ToolStripButton>(yhteenveto, "tsbtnTulosta").PerformClick();
