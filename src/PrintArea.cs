@@ -209,6 +209,7 @@ namespace Selrivan
                 PHYSICALHEIGHT);
                 // Released before the arithmetic, which needs only the integers already read.
                 gMeasure.ReleaseHdc(hdc);
+                gMeasure.Dispose();
                 // Math.Ceiling keeps a margin from falling short of the unprintable strip: 100
                 // pixels at 600 dpi is 16.67, rounded up to 17.
                 int printableMarginLeft = (int)Math.Ceiling(iHardMarginX * 100f / dpiX);

@@ -835,6 +835,7 @@ namespace Selrivan
 												vahvistusdlg.txtMaksupvm.Text = mDate.ToString("dd.MM.yyyy");
 												vahvistusdlg.txtSumma.Text = summa;
 												dlgResult = vahvistusdlg.ShowDialog();
+												vahvistusdlg.Dispose();
 												// OK accepts this match only; Yes accepts it and
 												// every later match; any other result rejects this
 												// match.

@@ -553,6 +553,7 @@ namespace Selrivan
                     drawPoint.X = Ypisteet;
                     drawPoint.Y = Tapisteet;
                     e.Graphics.DrawString(gb.VirtuaaliViivakoodiLyhyt(gb.Hae_Asetus("Yritys", "IBAN", "ID_Y", "1"), Yhteensa.ToString(), ViiteNumero, Convert.ToDateTime(EraPvm)), Font_9, drawBrush1, drawPoint);
+                    mustaP.Dispose(); ValkoP.Dispose(); UusiP.Dispose(); drawBrush1.Dispose();
                 }
             }
             catch (Exception em)
@@ -714,6 +715,7 @@ namespace Selrivan
                             Rectangle destRect = new Rectangle(FX, FY - 20, Convert.ToInt32(newWidth), Convert.ToInt32(newHeight));
 
                             e.Graphics.DrawImage(firstImage, destRect, 0, 0, firstImage.Width, firstImage.Height, GraphicsUnit.Pixel);
+                            firstImage.Dispose();
                         }
                     }
                     else

@@ -1947,6 +1947,7 @@ namespace Selrivan
             }
             finally
             {
+                tuote.Dispose();
             }
 
         }
