@@ -648,7 +648,8 @@ namespace Selrivan
 					string TalletaRyhma = "";
 					bool varjo=true;
 	
-					//----Hyväksyy muutokset, in a copy, so the grid's unsaved changes stay for Tallenna
+					//----Hyväksyy muutokset
+					// in a copy, so the grid's unsaved changes stay for Tallenna.
 					ds2 = ds.Copy();
 					ds2.AcceptChanges();
 					

@@ -98,12 +98,9 @@ namespace Selrivan.Tests
             rekisteri.Show();
             // The page handler measures the page through PrintArea's GetDeviceCaps; an error
             // there ends the list on its first page.
-            System.Drawing.Printing.PrintPageEventHandler sivu = (System.Drawing.Printing.PrintPageEventHandler)System.Delegate.CreateDelegate(
-                typeof(System.Drawing.Printing.PrintPageEventHandler), rekisteri,
-                typeof(Asiakas).GetMethod("PrintDocument1_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance));
             using (new Viestit())
             {
-                Assert.Equal(2, LaskuTests.Sivuja(rekisteri, sivu));
+                Assert.Equal(2, LaskuTests.Sivuja(rekisteri));
             }
             rekisteri.Close();
         }
@@ -139,12 +136,9 @@ namespace Selrivan.Tests
             Osa<System.Windows.Forms.DataGridView>(tarra, "dataGridView1").Rows[1].Cells[2].Value = "Oy Testi Ab";
             Osa<System.Windows.Forms.NumericUpDown>(tarra, "updSarakkeet").Value = 0;
             Osa<System.Windows.Forms.NumericUpDown>(tarra, "updRivit").Value = 0;
-            System.Drawing.Printing.PrintPageEventHandler sivu = (System.Drawing.Printing.PrintPageEventHandler)System.Delegate.CreateDelegate(
-                typeof(System.Drawing.Printing.PrintPageEventHandler), tarra,
-                typeof(Tarra).GetMethod("PrintDocument1_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance));
             using (Viestit viestit = new Viestit())
             {
-                Assert.Equal(1, LaskuTests.Sivuja(tarra, sivu));
+                Assert.Equal(1, LaskuTests.Sivuja(tarra));
                 Assert.DoesNotContain("Virhe. Sivun tulostus", viestit.Otsikot);
             }
             tarra.Close();

@@ -130,6 +130,15 @@ namespace Selrivan.Tests
             Assert.Equal("Ääninen & <Poika> Oy", viesti.SelectSingleNode("//BuyerOrganisationName").InnerText);
         }
 
+        /// <summary>
+        /// The pages that a form's own PrintDocument1_PrintPage draws.
+        /// </summary>
+        internal static int Sivuja(System.Windows.Forms.Form lomake)
+        {
+            return Sivuja(lomake, (PrintPageEventHandler)Delegate.CreateDelegate(typeof(PrintPageEventHandler), lomake,
+                lomake.GetType().GetMethod("PrintDocument1_PrintPage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)));
+        }
+
         internal static int Sivuja(object lahettaja, PrintPageEventHandler sivu)
         {
             int sivuja = 0;

@@ -28,10 +28,7 @@ namespace Selrivan.Tests
             {
                 AsiakasTests.Osa<ToolStripButton>(tuote, "tsbtnPoista").PerformClick();
                 // A page printed before Tallenna leaves the changes to be saved.
-                System.Drawing.Printing.PrintPageEventHandler sivu = (System.Drawing.Printing.PrintPageEventHandler)System.Delegate.CreateDelegate(
-                    typeof(System.Drawing.Printing.PrintPageEventHandler), tuote,
-                    typeof(Tuote).GetMethod("PrintDocument1_PrintPage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance));
-                Assert.Equal(1, LaskuTests.Sivuja(tuote, sivu));
+                Assert.Equal(1, LaskuTests.Sivuja(tuote));
                 AsiakasTests.Osa<ToolStripButton>(tuote, "tsbtnTallenna").PerformClick();
             }
             tuote.Close();
@@ -64,10 +61,7 @@ namespace Selrivan.Tests
             using (new Viestit())
             {
                 // A page printed first; the empty last row stays a new row.
-                System.Drawing.Printing.PrintPageEventHandler sivu = (System.Drawing.Printing.PrintPageEventHandler)System.Delegate.CreateDelegate(
-                    typeof(System.Drawing.Printing.PrintPageEventHandler), tuote,
-                    typeof(Tuote).GetMethod("PrintDocument1_PrintPage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance));
-                Assert.Equal(1, LaskuTests.Sivuja(tuote, sivu));
+                Assert.Equal(1, LaskuTests.Sivuja(tuote));
                 // An empty register: the empty last row takes the product, and a new one follows.
                 Kirjoita(grid, 0, "Koodi", "X1");
                 Kirjoita(grid, 0, "Nimike", "Uusi tuote");

@@ -34,16 +34,14 @@ namespace Selrivan.Tests
             typeof(Yhteenveto).GetMethod("Yhteenveto_kokoelma", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(yhteenveto, null);
             Assert.Equal(12.75.ToString("0.00"), yhteenveto.ALVTaulukko[0]);
 
-            PrintPageEventHandler sivu = (PrintPageEventHandler)System.Delegate.CreateDelegate(typeof(PrintPageEventHandler), yhteenveto,
-                typeof(Yhteenveto).GetMethod("PrintDocument1_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance));
             using (Viestit viestit = new Viestit())
             {
                 // As the preview starts it: the invoices with their totals, then the statistics.
                 yhteenveto.TulostaTilastot = true;
                 yhteenveto.TyhjaSivu = true;
-                Assert.Equal(2, LaskuTests.Sivuja(yhteenveto, sivu));
+                Assert.Equal(2, LaskuTests.Sivuja(yhteenveto));
                 // Tulosta of the preview runs the same pages again.
-                Assert.Equal(2, LaskuTests.Sivuja(yhteenveto, sivu));
+                Assert.Equal(2, LaskuTests.Sivuja(yhteenveto));
                 Assert.True(yhteenveto.TulostaTilastot);
                 Assert.DoesNotContain("Virhe. Sivun tulostus", viestit.Otsikot);
             }
