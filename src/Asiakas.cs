@@ -226,12 +226,12 @@ namespace Selrivan
 						try
 						{
 							PrintArea pa = new PrintArea();
-							float PrAreax = pa.MaxAla(e);
-							float PrAreay = pa.MaxYla(e);
-							float PrAreaWidth = pa.MaxOikea(e);
-							float PrAreaHeigh = pa.MaxVasen(e);
+							float PrAreaAla = pa.MaxAla(e);
+							float PrAreaYla = pa.MaxYla(e);
+							float PrAreaOikea = pa.MaxOikea(e);
+							float PrAreaVasen = pa.MaxVasen(e);
          
-							float page_height = (PrAreax- 220)/15/5;
+							float page_height = (PrAreaAla- 220)/15/5;
 							// The loop runs while rc <= page_height, so with 4 it prints records
 							// for rc = 0 to 4, five customers per page.
 							page_height = 4;
@@ -242,7 +242,7 @@ namespace Selrivan
 							ystart = 80;						
 							// The left edge used for the title and every record is the value
 							// returned by MaxVasen plus 30.
-							xstart = System.Convert.ToInt16(PrAreaHeigh) + 30;
+							xstart = System.Convert.ToInt16(PrAreaVasen) + 30;
 							LBTextPointf.X = xstart;
 							LBTextPointf.Y = ystart;
 							
@@ -251,7 +251,7 @@ namespace Selrivan
 							ystart = 80;						
 							// With drawFormat's Far alignment, the date and page text end 30 units
 							// left of the value returned by MaxOikea.
-							xstart = System.Convert.ToInt16(PrAreaWidth)-30;
+							xstart = System.Convert.ToInt16(PrAreaOikea)-30;
 							LBTextPointf.X = xstart;
 							LBTextPointf.Y = ystart;
 							
@@ -267,9 +267,9 @@ namespace Selrivan
 							  // The separator is drawn 20 below the current y, above the labels
 							  // that follow at y + 30. Each record then advances y by 190 in
 							  // total, so five records starting at 100 end at 1050.
-							  e.Graphics.DrawLine(PenThin, PrAreaHeigh, ystart + 20, PrAreaWidth, ystart+20);
+							  e.Graphics.DrawLine(PenThin, PrAreaVasen, ystart + 20, PrAreaOikea, ystart+20);
 							  ystart = ystart + 30;
-							  xstart = System.Convert.ToInt16(PrAreaHeigh)+30;
+							  xstart = System.Convert.ToInt16(PrAreaVasen)+30;
 							  LBTextPointf.X = xstart;
 							  LBTextPointf.Y = ystart;                    
                         e.Graphics.DrawString("Nimi: ",fSmall, brush, LBTextPointf);

@@ -499,7 +499,7 @@ namespace Selrivan
 			int posx=0;										// Tulostuksen paikka x suunnassa
 			int posy=0;										// Tulostuksen paikka y suunnassa
 			// Tulostuksen aluearvot
-			PointF drawPoint = new PointF((float) posx, (float) posy);
+			PointF drawPoint = new PointF(posx, posy);
 			// Far alignment makes text end at the given x, so columns drawn with format2 are
 			// right-aligned at oikea minus 450, 350, 250, 150 and 30.
 			StringFormat format2 = new StringFormat();		// Määritellään tekstin tunnistusformaatti
@@ -509,13 +509,13 @@ namespace Selrivan
 				// Page bounds come from PrintArea: MaxAla gives the bottom, MaxYla the top,
 				// MaxOikea the right edge and MaxVasen the left edge.
 				PrintArea pa = new PrintArea();				// Luodaan tulostus alue
-				float rivi = pa.MaxAla(e);
+				float ala = pa.MaxAla(e);
 				float yla  = pa.MaxYla(e);
 				float oikea  = pa.MaxOikea(e);
 				float vasen  = pa.MaxVasen(e);
-				// Row capacity, with each row 15 units tall; for example, rivi = 780 gives
+				// Row capacity, with each row 15 units tall; for example, ala = 780 gives
 				// (780-220)/15 = 37.33, so j runs from 0 to 37 and the page holds 38 rows.
-				float maxtulostusrivi = (rivi-220)/15;
+				float maxtulostusrivi = (ala-220)/15;
 				viivaPaksu.Width = float.Parse((1.968503937007874).ToString()); 
 				viivaOhut.Width = float.Parse((0.5118110236220472).ToString());
 				//
@@ -523,22 +523,22 @@ namespace Selrivan
 				//
 				posy = 80;
 				posx = System.Convert.ToInt16(vasen)+30;
-				drawPoint.X = (float) posx;
-				drawPoint.Y = (float) posy;
+				drawPoint.X = posx;
+				drawPoint.Y = posy;
 				e.Graphics.DrawString(this.lblOtsikko.Text, fonttiL, vari, drawPoint);
 				//
 				posy = 80;
 				posx = System.Convert.ToInt16(oikea)-30;
-				drawPoint.X = (float) posx;
-				drawPoint.Y = (float) posy;
+				drawPoint.X = posx;
+				drawPoint.Y = posy;
 				e.Graphics.DrawString(System.DateTime.Today.ToString("dd.MM.yyyy"), fonttiL, vari, drawPoint, format2);
 				//
 				// Tulostetaan otsikot
 				// 
 				posy = 120;										
 				posx = System.Convert.ToInt16(vasen)+30;
-				drawPoint.X = (float) posx;
-				drawPoint.Y = (float) posy;
+				drawPoint.X = posx;
+				drawPoint.Y = posy;
 				// The first column shows either the invoice number or the reference number,
 				// following the Tulostus choice.
 				if(rbtnNro.Checked)
@@ -548,28 +548,28 @@ namespace Selrivan
 				// The name column starts 17% of the printable width to the right; a width of 1000
 				// moves it 170 to the right.
 				posx = posx + System.Convert.ToInt16((System.Convert.ToInt16(oikea)-System.Convert.ToInt16(vasen))*0.17);     
-				drawPoint.X = (float) posx;
-				drawPoint.Y = (float) posy;
+				drawPoint.X = posx;
+				drawPoint.Y = posy;
 				e.Graphics.DrawString(this.dataGridView1.Columns["Nimi"].HeaderText, fonttiI, vari, drawPoint);
 				posx = System.Convert.ToInt16(oikea)-450;       
-				drawPoint.X = (float) posx;
-				drawPoint.Y = (float) posy;
+				drawPoint.X = posx;
+				drawPoint.Y = posy;
 				e.Graphics.DrawString(this.dataGridView1.Columns["pvm"].HeaderText, fonttiI, vari, drawPoint, format2);
 				posx = System.Convert.ToInt16(oikea)-350;
-				drawPoint.X = (float) posx;
-				drawPoint.Y = (float) posy;
+				drawPoint.X = posx;
+				drawPoint.Y = posy;
 				e.Graphics.DrawString(this.dataGridView1.Columns["erapvm"].HeaderText, fonttiI, vari, drawPoint, format2);
 				posx = System.Convert.ToInt16(oikea)-250;
-				drawPoint.X = (float) posx;
-				drawPoint.Y = (float) posy;
+				drawPoint.X = posx;
+				drawPoint.Y = posy;
 				e.Graphics.DrawString(this.dataGridView1.Columns["Yhteensa"].HeaderText, fonttiI, vari, drawPoint, format2);
 				posx = System.Convert.ToInt16(oikea)-150;
-				drawPoint.X = (float) posx;
-				drawPoint.Y = (float) posy;
+				drawPoint.X = posx;
+				drawPoint.Y = posy;
 				e.Graphics.DrawString(this.dataGridView1.Columns["Maksettupvm"].HeaderText, fonttiI, vari, drawPoint, format2);
 				posx = System.Convert.ToInt16(oikea)-30;
-				drawPoint.X = (float) posx;
-				drawPoint.Y = (float) posy;
+				drawPoint.X = posx;
+				drawPoint.Y = posy;
 				e.Graphics.DrawString(this.dataGridView1.Columns["MaksettuSumma"].HeaderText, fonttiI, vari, drawPoint, format2);
 				//
 				// Tulostetaan varsinaiset rivit
@@ -595,8 +595,8 @@ namespace Selrivan
 					else
 					{varitus = true;}
 					posx = System.Convert.ToInt16(vasen)+30;
-					drawPoint.X = (float) posx;
-					drawPoint.Y = (float) posy;
+					drawPoint.X = posx;
+					drawPoint.Y = posy;
 					// The first column is chosen just below from the Tulostus option; this res
 					// value is overwritten before it is drawn.
 					res = System.Convert.ToString(tbl.Rows[di][1]);
@@ -605,22 +605,22 @@ namespace Selrivan
 					else
 					{e.Graphics.DrawString(System.Convert.ToString(tbl.Rows[di]["Viitenumero"]), fonttiI, vari, drawPoint);}
 					posx = posx + System.Convert.ToInt16((System.Convert.ToInt16(oikea)-System.Convert.ToInt16(vasen))*0.17);     
-					drawPoint.X = (float) posx;
-					drawPoint.Y = (float) posy;
+					drawPoint.X = posx;
+					drawPoint.Y = posy;
 					e.Graphics.DrawString(System.Convert.ToString(tbl.Rows[di]["Nimi"]), fonttiI, vari, drawPoint);
 					posx = System.Convert.ToInt16(oikea)-450;       
-					drawPoint.X = (float) posx;
-					drawPoint.Y = (float) posy;
+					drawPoint.X = posx;
+					drawPoint.Y = posy;
 					DateTime pp = System.Convert.ToDateTime(tbl.Rows[di]["pvm"]);
 					e.Graphics.DrawString(pp.ToString("dd.MM.yyyy"), fonttiI, vari, drawPoint, format2);
 					posx = System.Convert.ToInt16(oikea)-350;
-					drawPoint.X = (float) posx;
-					drawPoint.Y = (float) posy;
+					drawPoint.X = posx;
+					drawPoint.Y = posy;
 					pp = System.Convert.ToDateTime(tbl.Rows[di]["erapvm"]);
 					e.Graphics.DrawString(pp.ToString("dd.MM.yyyy"), fonttiI, vari, drawPoint, format2);
 					posx = System.Convert.ToInt16(oikea)-250;
-					drawPoint.X = (float) posx;
-					drawPoint.Y = (float) posy;
+					drawPoint.X = posx;
+					drawPoint.Y = posy;
 					res = tbl.Rows[di]["yhteensa"].ToString();
 					e.Graphics.DrawString(res, fonttiI, vari, drawPoint, format2);
 					// The invoiced total adds every non-empty total on the page.
@@ -630,8 +630,8 @@ namespace Selrivan
 						MaksamattaYht = MaksamattaYht + yht;
 					}
 					posx = System.Convert.ToInt16(oikea)-150;
-					drawPoint.X = (float) posx;
-					drawPoint.Y = (float) posy;
+					drawPoint.X = posx;
+					drawPoint.Y = posy;
 					// A missing payment date is drawn as an empty string.
 					if(System.Convert.IsDBNull(tbl.Rows[di]["Maksettupvm"]))
 					{
@@ -643,8 +643,8 @@ namespace Selrivan
 						e.Graphics.DrawString(pp.ToString("dd.MM.yyyy"), fonttiI, vari, drawPoint, format2);
 					}
 					posx = System.Convert.ToInt16(oikea)-30;
-					drawPoint.X = (float) posx;
-					drawPoint.Y = (float) posy;
+					drawPoint.X = posx;
+					drawPoint.Y = posy;
 					if(System.Convert.IsDBNull(tbl.Rows[di]["MaksettuSumma"]))
 					{
 						e.Graphics.DrawString("", fonttiI, vari, drawPoint, format2);
@@ -660,8 +660,8 @@ namespace Selrivan
 						e.Graphics.DrawString(System.Convert.ToString(tbl.Rows[di]["MaksettuSumma"]), fonttiI, vari, drawPoint, format2);
 					}
 					posx = System.Convert.ToInt16(oikea)-30;
-					drawPoint.X = (float) posx;
-					drawPoint.Y = (float) posy;
+					drawPoint.X = posx;
+					drawPoint.Y = posy;
 					// j counts the rows on this page, and di counts rows across all pages; di
 					// survives into the next PrintPage call.
 					j ++;
@@ -676,12 +676,12 @@ namespace Selrivan
 					di = 0;
 					e.Graphics.DrawLine(viivaOhut, vasen, posy+20, oikea, posy+20);
 					posx = System.Convert.ToInt16(oikea)-250;
-					drawPoint.X = (float) posx;
-					drawPoint.Y = (float) posy+20;
+					drawPoint.X = posx;
+					drawPoint.Y = posy+20;
 					e.Graphics.DrawString(System.Convert.ToString(MaksamattaYht), fonttiI, vari, drawPoint, format2);
 					posx = System.Convert.ToInt16(oikea)-30;
-					drawPoint.X = (float) posx;
-					drawPoint.Y = (float) posy+20;
+					drawPoint.X = posx;
+					drawPoint.Y = posy+20;
 					e.Graphics.DrawString(System.Convert.ToString(MaksettuYht), fonttiI, vari, drawPoint, format2);
 					MaksamattaYht = 0;
 					MaksettuYht = 0;
