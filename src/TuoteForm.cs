@@ -884,8 +884,8 @@ namespace Selrivan
 					}
 					else
 					{
-						double argh;
-						bool success = double.TryParse(e.FormattedValue.ToString(), out argh);
+						double luku;
+						bool success = double.TryParse(e.FormattedValue.ToString(), out luku);
 
 						if (!success)
 						{
@@ -909,8 +909,8 @@ namespace Selrivan
 					else
 					{
 
-						double argh;
-						bool success = double.TryParse(e.FormattedValue.ToString(), out argh);
+						double luku;
+						bool success = double.TryParse(e.FormattedValue.ToString(), out luku);
 
 						if (!success)
 						{
@@ -934,8 +934,8 @@ namespace Selrivan
 					else
 					{
 
-						double argh;
-						bool success = double.TryParse(e.FormattedValue.ToString(), out argh);
+						double luku;
+						bool success = double.TryParse(e.FormattedValue.ToString(), out luku);
 
 						if (!success)
 						{
@@ -953,8 +953,8 @@ namespace Selrivan
 				// is refused.
 				if (dataGridView1.CurrentCell.ColumnIndex == dataGridView1.Columns["soHinta"].Index)
 				{
-						double argh;
-						bool success = double.TryParse(e.FormattedValue.ToString(), out argh);
+						double luku;
+						bool success = double.TryParse(e.FormattedValue.ToString(), out luku);
 
 						if (!success)
 						{
@@ -968,9 +968,9 @@ namespace Selrivan
 				}
 
 			}
-			catch(Exception errri)
+			catch(Exception ex)
 			{
-				MessageBox.Show("Virhe!\n\n" + errri.Message + errri.StackTrace, "Dorsavio - laskutusohjelma",
+				MessageBox.Show("Virhe!\n\n" + ex.Message + ex.StackTrace, "Dorsavio - laskutusohjelma",
 					MessageBoxButtons.OK, MessageBoxIcon.Error,
 					MessageBoxDefaultButton.Button1);
 			}
@@ -1076,9 +1076,9 @@ namespace Selrivan
 				}
 			   				
 			}
-			catch(Exception errri)
+			catch(Exception ex)
 			{
-				MessageBox.Show("Virhe!\n\n" + errri.Message + errri.StackTrace, "Dorsavio - laskutusohjelma",
+				MessageBox.Show("Virhe!\n\n" + ex.Message + ex.StackTrace, "Dorsavio - laskutusohjelma",
 					MessageBoxButtons.OK, MessageBoxIcon.Error,
 					MessageBoxDefaultButton.Button1);
 			}

@@ -34,7 +34,7 @@ namespace Selrivan
 		/// Counter shown by OnRowUpdating; it is incremented after being displayed, so the first
 		/// call shows 0.
 		/// </summary>
-		public int nnn=0;
+		public int Tallennettu=0;
 
 		/// <summary>
 		/// Created during convert; in customer mode its SELECT is what the command builder derives
@@ -394,15 +394,15 @@ namespace Selrivan
 
 		}
 		/// <summary>
-		/// Advances the progress bar and shows nnn / RiviMaara, e.g. "0 / 120" on the first call,
-		/// then increments nnn.
+		/// Advances the progress bar and shows Tallennettu / RiviMaara, e.g. "0 / 120" on the
+		/// first call, then increments Tallennettu.
 		/// </summary>
 		private void OnRowUpdating(object sender, System.Data.Common.RowUpdatingEventArgs e )
 		{
 			progressBar1.PerformStep();
 			TimeSpan NyytAika = System.DateTime.Now - AlkuAika;
-			lblMaara.Text=nnn.ToString() + " / " + RiviMaara.ToString();
-			nnn++;
+			lblMaara.Text=Tallennettu.ToString() + " / " + RiviMaara.ToString();
+			Tallennettu++;
 		}
 
 		/// <summary>
