@@ -515,7 +515,6 @@ namespace Selrivan
                 {
                     string OUTPUT;
                     int Pituus;
-                    int i = 0;
                     // Only spaces are removed here; any other separator stays in the result.
                     Tilinumero = Tilinumero.Replace(" ", "");
 
@@ -1038,9 +1037,7 @@ namespace Selrivan
                 bool Loytyi = false;
 
                 int memo1;
-                int memo2;
-                Int32 checksum;
-                int rivimaara, memo;
+                int memo;
                 string komento = "";
 
                 SQLiteConnection sqliteconn = new SQLiteConnection(dbYhteys());

@@ -57,8 +57,7 @@ namespace Selrivan
         public Font Font_10_Bold = new Font("Arial", 10f, FontStyle.Bold);
         public SolidBrush drawBrush = new SolidBrush(Color.Black);
         /// <summary>
-        /// Kynat reads this for Pen_paksu's width and then overwrites it with the value it gives
-        /// Pen_ohut, so what this field holds depends on whether Kynat has already run.
+        /// Kynat reads this for Pen_paksu's width.
         /// </summary>
         public double paksuus = 1.96850393700787402;
         lang lg = new lang();
@@ -359,7 +358,7 @@ namespace Selrivan
                     SolidBrush drawBrush1 = new SolidBrush(Color.Black);
                     int a = 0;
                     int b = 0;
-                    string ViivaKood, Vert;
+                    string ViivaKood;
                     float ViivaKorkeus = Convert.ToSingle(393.70078);
                     float ViivanLeveys, Vertkoodi = 105;
                     string koodi;

@@ -1962,7 +1962,6 @@ namespace Selrivan
                 if (saveFileDialog1.ShowDialog() != DialogResult.Cancel)
                 {
                     System.IO.StreamWriter SR = new System.IO.StreamWriter(saveFileDialog1.FileName, false, System.Text.Encoding.Default);
-                    string sr = "\t";
                     
                     if (this.rbtLasku.Checked == true)
                     {
