@@ -439,8 +439,7 @@ namespace Selrivan
         {
             // Six digits: two-digit year, then month, then day, which is the due-date field that
             // closes the barcode.
-            string OUTPUT = Erapvm.ToString("yyMMdd");
-            return OUTPUT;
+            return Erapvm.ToString("yyMMdd");
         }
 
         // Tilinumero viivattomaksi ja tarvittavaan pituuteen muutettuna
@@ -513,7 +512,6 @@ namespace Selrivan
             {
                 if (Tilinumero != "")
                 {
-                    string OUTPUT;
                     int Pituus;
                     // Only spaces are removed here; any other separator stays in the result.
                     Tilinumero = Tilinumero.Replace(" ", "");
@@ -523,9 +521,7 @@ namespace Selrivan
                     // Drops the first two characters, the country letters, and keeps the check
                     // digits and account part, so "FI" followed by 16 digits becomes those 16
                     // digits, the width VirtuaaliViivakoodi places after its leading 4.
-                    OUTPUT = Tilinumero.Substring(2, Pituus - 2);
-
-                    return OUTPUT;
+                    return Tilinumero.Substring(2, Pituus - 2);
                 }
                 else
                 {
@@ -726,13 +722,9 @@ namespace Selrivan
 
         public string exePolku()
         {
-
-            string polku;
-
             // BaseDirectory of the current AppDomain, returned as is; callers append file names
             // directly to it.
-            polku = AppDomain.CurrentDomain.BaseDirectory;
-            return polku;
+            return AppDomain.CurrentDomain.BaseDirectory;
 
         }
 
