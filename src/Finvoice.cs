@@ -198,99 +198,99 @@ namespace Selrivan
 
 				// Append is false, so an existing file at the path is overwritten on each run. The
 				// bytes are in the encoding that the XML declaration below names.
-				StreamWriter LaskuNroLuku = new StreamWriter(LaskuFile,false,System.Text.Encoding.GetEncoding("ISO-8859-15"));
+				StreamWriter Vie = new StreamWriter(LaskuFile,false,System.Text.Encoding.GetEncoding("ISO-8859-15"));
 
                 // Only the saved copy gets the envelope. Its sender party comes from the company
                 // settings and its receiver party from the customer record keyed by AsiakasID,
                 // with spaces stripped from the VerkkoLO values.
                 if (this.Malli == false)
                 {
-                    LaskuNroLuku.WriteLine("<SOAP-ENV:Envelope xmlns:SOAP-ENV=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:xlink=\"http://www.w3.org/1999/xlink\" xmlns:eb=\"http://www.oasis-open.org/committees/ebxml-msg/schema/msg-header-2_0.xsd\">");
-                    LaskuNroLuku.WriteLine("<SOAP-ENV:Header>");
-                    LaskuNroLuku.WriteLine("<eb:MessageHeader xmlns:eb=\"http://www.oasis-open.org/committees/ebxml-msg/schema/msg-header-2_0.xsd\" SOAP-ENV:mustUnderstand=\"1\" eb:id=\"\">");
-                    LaskuNroLuku.WriteLine("<eb:From>");
-                    LaskuNroLuku.WriteLine("<eb:PartyId>" + gb.Hae_Asetus("Yritys", "VerkkoLO", "ID_Y", "1").Replace(" ", "") + "</eb:PartyId>");
-                    LaskuNroLuku.WriteLine("<eb:Role>Sender</eb:Role>");
-                    LaskuNroLuku.WriteLine("</eb:From>");
-                    LaskuNroLuku.WriteLine("<eb:From>");
-                    LaskuNroLuku.WriteLine("<eb:PartyId>" + gb.Hae_Asetus("Yritys", "Valittaja", "ID_Y", "1") + "</eb:PartyId>");
-                    LaskuNroLuku.WriteLine("<eb:Role>Intermediator</eb:Role>");
-                    LaskuNroLuku.WriteLine("</eb:From>");
-                    LaskuNroLuku.WriteLine("<eb:To>");
-                    LaskuNroLuku.WriteLine("<eb:PartyId>" + gb.Hae_Asetus("Asiakas", "VerkkoLO", "ID", AsiakasID).Replace(" ", "") + "</eb:PartyId>");
-                    LaskuNroLuku.WriteLine("<eb:Role>Receiver</eb:Role>");
-                    LaskuNroLuku.WriteLine("</eb:To>");
-                    LaskuNroLuku.WriteLine("<eb:To>");
-                    LaskuNroLuku.WriteLine("<eb:PartyId>" + gb.Hae_Asetus("Asiakas", "Valittaja", "ID", AsiakasID) + "</eb:PartyId>");
-                    LaskuNroLuku.WriteLine("<eb:Role>Intermediator</eb:Role>");
-                    LaskuNroLuku.WriteLine("</eb:To>");
-                    LaskuNroLuku.WriteLine("<eb:CPAId>yoursandmycpa</eb:CPAId>");
-                    LaskuNroLuku.WriteLine("<eb:ConversationId>0</eb:ConversationId>");
-                    LaskuNroLuku.WriteLine("<eb:Service>Routing</eb:Service>");
-                    LaskuNroLuku.WriteLine("<eb:Action>ProcessInvoice</eb:Action>");
-                    LaskuNroLuku.WriteLine("<eb:MessageData>");
-                    LaskuNroLuku.WriteLine("<eb:MessageId>28</eb:MessageId>");
-                    LaskuNroLuku.WriteLine("<eb:Timestamp>" + vm + "T" + vt + "</eb:Timestamp>");
-                    LaskuNroLuku.WriteLine("<eb:RefToMessageId />");
-                    LaskuNroLuku.WriteLine("</eb:MessageData>");
-                    LaskuNroLuku.WriteLine("</eb:MessageHeader>");
-                    LaskuNroLuku.WriteLine("</SOAP-ENV:Header>");
-                    LaskuNroLuku.WriteLine("<SOAP-ENV:Body>");
-                    LaskuNroLuku.WriteLine("<eb:Manifest eb:id=\"Manifest\" eb:version=\"2.0\">");
-                    LaskuNroLuku.WriteLine("<eb:Reference eb:id=\"Finvoice\" xlink:href=\"28\">");
-                    LaskuNroLuku.WriteLine("<eb:schema eb:location=\"http://www.pankkiyhdistys.fi/verkkolasku/finvoice/finvoice.xsd\" eb:version=\"2.0\" />");
-                    LaskuNroLuku.WriteLine("</eb:Reference>");
-                    LaskuNroLuku.WriteLine("</eb:Manifest>");
-                    LaskuNroLuku.WriteLine("</SOAP-ENV:Body>");
-                    LaskuNroLuku.WriteLine("</SOAP-ENV:Envelope>");
+                    Vie.WriteLine("<SOAP-ENV:Envelope xmlns:SOAP-ENV=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:xlink=\"http://www.w3.org/1999/xlink\" xmlns:eb=\"http://www.oasis-open.org/committees/ebxml-msg/schema/msg-header-2_0.xsd\">");
+                    Vie.WriteLine("<SOAP-ENV:Header>");
+                    Vie.WriteLine("<eb:MessageHeader xmlns:eb=\"http://www.oasis-open.org/committees/ebxml-msg/schema/msg-header-2_0.xsd\" SOAP-ENV:mustUnderstand=\"1\" eb:id=\"\">");
+                    Vie.WriteLine("<eb:From>");
+                    Vie.WriteLine("<eb:PartyId>" + gb.Hae_Asetus("Yritys", "VerkkoLO", "ID_Y", "1").Replace(" ", "") + "</eb:PartyId>");
+                    Vie.WriteLine("<eb:Role>Sender</eb:Role>");
+                    Vie.WriteLine("</eb:From>");
+                    Vie.WriteLine("<eb:From>");
+                    Vie.WriteLine("<eb:PartyId>" + gb.Hae_Asetus("Yritys", "Valittaja", "ID_Y", "1") + "</eb:PartyId>");
+                    Vie.WriteLine("<eb:Role>Intermediator</eb:Role>");
+                    Vie.WriteLine("</eb:From>");
+                    Vie.WriteLine("<eb:To>");
+                    Vie.WriteLine("<eb:PartyId>" + gb.Hae_Asetus("Asiakas", "VerkkoLO", "ID", AsiakasID).Replace(" ", "") + "</eb:PartyId>");
+                    Vie.WriteLine("<eb:Role>Receiver</eb:Role>");
+                    Vie.WriteLine("</eb:To>");
+                    Vie.WriteLine("<eb:To>");
+                    Vie.WriteLine("<eb:PartyId>" + gb.Hae_Asetus("Asiakas", "Valittaja", "ID", AsiakasID) + "</eb:PartyId>");
+                    Vie.WriteLine("<eb:Role>Intermediator</eb:Role>");
+                    Vie.WriteLine("</eb:To>");
+                    Vie.WriteLine("<eb:CPAId>yoursandmycpa</eb:CPAId>");
+                    Vie.WriteLine("<eb:ConversationId>0</eb:ConversationId>");
+                    Vie.WriteLine("<eb:Service>Routing</eb:Service>");
+                    Vie.WriteLine("<eb:Action>ProcessInvoice</eb:Action>");
+                    Vie.WriteLine("<eb:MessageData>");
+                    Vie.WriteLine("<eb:MessageId>28</eb:MessageId>");
+                    Vie.WriteLine("<eb:Timestamp>" + vm + "T" + vt + "</eb:Timestamp>");
+                    Vie.WriteLine("<eb:RefToMessageId />");
+                    Vie.WriteLine("</eb:MessageData>");
+                    Vie.WriteLine("</eb:MessageHeader>");
+                    Vie.WriteLine("</SOAP-ENV:Header>");
+                    Vie.WriteLine("<SOAP-ENV:Body>");
+                    Vie.WriteLine("<eb:Manifest eb:id=\"Manifest\" eb:version=\"2.0\">");
+                    Vie.WriteLine("<eb:Reference eb:id=\"Finvoice\" xlink:href=\"28\">");
+                    Vie.WriteLine("<eb:schema eb:location=\"http://www.pankkiyhdistys.fi/verkkolasku/finvoice/finvoice.xsd\" eb:version=\"2.0\" />");
+                    Vie.WriteLine("</eb:Reference>");
+                    Vie.WriteLine("</eb:Manifest>");
+                    Vie.WriteLine("</SOAP-ENV:Body>");
+                    Vie.WriteLine("</SOAP-ENV:Envelope>");
                 }
 
-                LaskuNroLuku.WriteLine("<?xml version=\"1.0\" encoding=\"ISO-8859-15\"?>");
-				LaskuNroLuku.WriteLine("<!DOCTYPE Finvoice SYSTEM \"Finvoice.dtd\">");
-				LaskuNroLuku.WriteLine("<?xml-stylesheet type=\"text/xsl\" href=\"Finvoice.xsl\"?>");
-				LaskuNroLuku.WriteLine("<Finvoice Version=\"1.3\"  xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:noNamespaceSchemaLocation=\"Finvoice.xsd\">");
-				LaskuNroLuku.WriteLine("<SellerPartyDetails>");
+                Vie.WriteLine("<?xml version=\"1.0\" encoding=\"ISO-8859-15\"?>");
+				Vie.WriteLine("<!DOCTYPE Finvoice SYSTEM \"Finvoice.dtd\">");
+				Vie.WriteLine("<?xml-stylesheet type=\"text/xsl\" href=\"Finvoice.xsl\"?>");
+				Vie.WriteLine("<Finvoice Version=\"1.3\"  xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:noNamespaceSchemaLocation=\"Finvoice.xsd\">");
+				Vie.WriteLine("<SellerPartyDetails>");
 				// Seller identifier and tax code both come from the same Ytunnus setting.
-				LaskuNroLuku.WriteLine("<SellerPartyIdentifier>" + gb.Hae_Asetus("Yritys","Ytunnus","ID_Y","1") + "</SellerPartyIdentifier>");
-				LaskuNroLuku.WriteLine("<SellerOrganisationName>" + MYritys + "</SellerOrganisationName>");
-				LaskuNroLuku.WriteLine("<SellerOrganisationTaxCode>" + gb.Hae_Asetus("Yritys","Ytunnus","ID_Y","1") + "</SellerOrganisationTaxCode>");
-				LaskuNroLuku.WriteLine("<SellerPostalAddressDetails>");
-				LaskuNroLuku.WriteLine("<SellerStreetName>" + MOsoite + "</SellerStreetName>");
-				LaskuNroLuku.WriteLine("<SellerTownName>" + Ppaikka + "</SellerTownName>");
-				LaskuNroLuku.WriteLine("<SellerPostCodeIdentifier>" + Pnumero + "</SellerPostCodeIdentifier>");
-				LaskuNroLuku.WriteLine("<CountryName>" + gb.Hae_Asetus("Yritys","Maa","ID_Y","1") + "</CountryName>");
-				LaskuNroLuku.WriteLine("</SellerPostalAddressDetails>");
-				LaskuNroLuku.WriteLine("</SellerPartyDetails>");
-				LaskuNroLuku.WriteLine("<SellerCommunicationDetails>");
-				LaskuNroLuku.WriteLine("<SellerEmailaddressIdentifier>" + gb.Hae_Asetus("Yritys","Email","ID_Y","1") + "</SellerEmailaddressIdentifier>");
-				LaskuNroLuku.WriteLine("</SellerCommunicationDetails>");
-				LaskuNroLuku.WriteLine("<SellerInformationDetails>");
-				LaskuNroLuku.WriteLine("<SellerHomeTownName>" + gb.Hae_Asetus("Yritys","koti","ID_Y","1") + "</SellerHomeTownName>");
-                LaskuNroLuku.WriteLine("<SellerPhoneNumber>" + gb.Hae_Asetus("Yritys", "puh1", "ID_Y", "1") + "</SellerPhoneNumber>");
-				LaskuNroLuku.WriteLine("<SellerFaxNumber>" + gb.Hae_Asetus("Yritys","Faksi","ID_Y","1") + "</SellerFaxNumber>");
-				LaskuNroLuku.WriteLine("<SellerWebaddressIdentifier>" + gb.Hae_Asetus("Yritys","www","ID_Y","1") + "</SellerWebaddressIdentifier>");
-				LaskuNroLuku.WriteLine("<SellerAccountDetails>");
+				Vie.WriteLine("<SellerPartyIdentifier>" + gb.Hae_Asetus("Yritys","Ytunnus","ID_Y","1") + "</SellerPartyIdentifier>");
+				Vie.WriteLine("<SellerOrganisationName>" + MYritys + "</SellerOrganisationName>");
+				Vie.WriteLine("<SellerOrganisationTaxCode>" + gb.Hae_Asetus("Yritys","Ytunnus","ID_Y","1") + "</SellerOrganisationTaxCode>");
+				Vie.WriteLine("<SellerPostalAddressDetails>");
+				Vie.WriteLine("<SellerStreetName>" + MOsoite + "</SellerStreetName>");
+				Vie.WriteLine("<SellerTownName>" + Ppaikka + "</SellerTownName>");
+				Vie.WriteLine("<SellerPostCodeIdentifier>" + Pnumero + "</SellerPostCodeIdentifier>");
+				Vie.WriteLine("<CountryName>" + gb.Hae_Asetus("Yritys","Maa","ID_Y","1") + "</CountryName>");
+				Vie.WriteLine("</SellerPostalAddressDetails>");
+				Vie.WriteLine("</SellerPartyDetails>");
+				Vie.WriteLine("<SellerCommunicationDetails>");
+				Vie.WriteLine("<SellerEmailaddressIdentifier>" + gb.Hae_Asetus("Yritys","Email","ID_Y","1") + "</SellerEmailaddressIdentifier>");
+				Vie.WriteLine("</SellerCommunicationDetails>");
+				Vie.WriteLine("<SellerInformationDetails>");
+				Vie.WriteLine("<SellerHomeTownName>" + gb.Hae_Asetus("Yritys","koti","ID_Y","1") + "</SellerHomeTownName>");
+                Vie.WriteLine("<SellerPhoneNumber>" + gb.Hae_Asetus("Yritys", "puh1", "ID_Y", "1") + "</SellerPhoneNumber>");
+				Vie.WriteLine("<SellerFaxNumber>" + gb.Hae_Asetus("Yritys","Faksi","ID_Y","1") + "</SellerFaxNumber>");
+				Vie.WriteLine("<SellerWebaddressIdentifier>" + gb.Hae_Asetus("Yritys","www","ID_Y","1") + "</SellerWebaddressIdentifier>");
+				Vie.WriteLine("<SellerAccountDetails>");
 				// Spaces are removed from the IBAN, so a value stored in groups of four is written
 				// as one unbroken string.
-				LaskuNroLuku.WriteLine("<SellerAccountID IdentificationSchemeName=\"IBAN\">" + gb.Hae_Asetus("Yritys","IBAN","ID_Y","1").Replace(" ","") + "</SellerAccountID>");
-				LaskuNroLuku.WriteLine("<SellerBic IdentificationSchemeName=\"BIC\">" + gb.Hae_Asetus("Yritys","SWIFT","ID_Y","1") + "</SellerBic>"); 
-				LaskuNroLuku.WriteLine("</SellerAccountDetails>");
-				LaskuNroLuku.WriteLine("</SellerInformationDetails>");
-				LaskuNroLuku.WriteLine("<BuyerPartyDetails>");
+				Vie.WriteLine("<SellerAccountID IdentificationSchemeName=\"IBAN\">" + gb.Hae_Asetus("Yritys","IBAN","ID_Y","1").Replace(" ","") + "</SellerAccountID>");
+				Vie.WriteLine("<SellerBic IdentificationSchemeName=\"BIC\">" + gb.Hae_Asetus("Yritys","SWIFT","ID_Y","1") + "</SellerBic>"); 
+				Vie.WriteLine("</SellerAccountDetails>");
+				Vie.WriteLine("</SellerInformationDetails>");
+				Vie.WriteLine("<BuyerPartyDetails>");
 				// Buyer values come from the public fields set by the caller, with AsiakasID
 				// serving as the buyer identifier; name, street and contact are escaped like the
 				// seller name, and so are those of the delivery party below.
-				LaskuNroLuku.WriteLine("<BuyerPartyIdentifier>" + AsiakasID + "</BuyerPartyIdentifier>");
-				LaskuNroLuku.WriteLine("<BuyerOrganisationName>" + System.Security.SecurityElement.Escape(Nimi) + "</BuyerOrganisationName>");
-				LaskuNroLuku.WriteLine("<BuyerOrganisationTaxCode>" + Ytunnus + "</BuyerOrganisationTaxCode>");
-				LaskuNroLuku.WriteLine("<BuyerPostalAddressDetails>");
-				LaskuNroLuku.WriteLine("<BuyerStreetName>" + System.Security.SecurityElement.Escape(Osoite) + "</BuyerStreetName>");
-				LaskuNroLuku.WriteLine("<BuyerTownName>" + APpaikka + "</BuyerTownName>");
-				LaskuNroLuku.WriteLine("<BuyerPostCodeIdentifier>" + APnumero + "</BuyerPostCodeIdentifier>");
-				LaskuNroLuku.WriteLine("<CountryName>" + Maa + "</CountryName>");
-				LaskuNroLuku.WriteLine("</BuyerPostalAddressDetails>");
-				LaskuNroLuku.WriteLine("</BuyerPartyDetails>");
-				LaskuNroLuku.WriteLine("<BuyerContactPersonName>" + System.Security.SecurityElement.Escape(Yhteys) + "</BuyerContactPersonName>");
+				Vie.WriteLine("<BuyerPartyIdentifier>" + AsiakasID + "</BuyerPartyIdentifier>");
+				Vie.WriteLine("<BuyerOrganisationName>" + System.Security.SecurityElement.Escape(Nimi) + "</BuyerOrganisationName>");
+				Vie.WriteLine("<BuyerOrganisationTaxCode>" + Ytunnus + "</BuyerOrganisationTaxCode>");
+				Vie.WriteLine("<BuyerPostalAddressDetails>");
+				Vie.WriteLine("<BuyerStreetName>" + System.Security.SecurityElement.Escape(Osoite) + "</BuyerStreetName>");
+				Vie.WriteLine("<BuyerTownName>" + APpaikka + "</BuyerTownName>");
+				Vie.WriteLine("<BuyerPostCodeIdentifier>" + APnumero + "</BuyerPostCodeIdentifier>");
+				Vie.WriteLine("<CountryName>" + Maa + "</CountryName>");
+				Vie.WriteLine("</BuyerPostalAddressDetails>");
+				Vie.WriteLine("</BuyerPartyDetails>");
+				Vie.WriteLine("<BuyerContactPersonName>" + System.Security.SecurityElement.Escape(Yhteys) + "</BuyerContactPersonName>");
 				
 				int l;
 
@@ -311,31 +311,31 @@ namespace Selrivan
 						TPnumero = Osoite3[0];
 						TPpaikka = Osoite3[1];
 					}
-					LaskuNroLuku.WriteLine("<DeliveryPartyDetails>");
-					LaskuNroLuku.WriteLine("<DeliveryPartyIdentifier>" + gb.Hae_Asetus("Asiakas","Ytunnus","ID",TAsNro) + "</DeliveryPartyIdentifier>");
-					LaskuNroLuku.WriteLine("<DeliveryOrganisationName>" + System.Security.SecurityElement.Escape(gb.Hae_Asetus("Asiakas","Nimi","ID",TAsNro)) + "</DeliveryOrganisationName>");
-					LaskuNroLuku.WriteLine("<DeliveryPostalAddressDetails>");
-					LaskuNroLuku.WriteLine("<DeliveryStreetName>" + System.Security.SecurityElement.Escape(gb.Hae_Asetus("Asiakas","Osoite","ID",TAsNro)) + "</DeliveryStreetName>");
-					LaskuNroLuku.WriteLine("<DeliveryTownName>" + TPpaikka + "</DeliveryTownName>");
-					LaskuNroLuku.WriteLine("<DeliveryPostCodeIdentifier>" + TPnumero + "</DeliveryPostCodeIdentifier>");
-					LaskuNroLuku.WriteLine("<CountryName>" + gb.Hae_Asetus("Asiakas","Maa","ID",TAsNro) + "</CountryName>");
-					LaskuNroLuku.WriteLine("</DeliveryPostalAddressDetails>");
-					LaskuNroLuku.WriteLine("</DeliveryPartyDetails>");
-					LaskuNroLuku.WriteLine("<DeliveryContactPersonName>" + System.Security.SecurityElement.Escape(gb.Hae_Asetus("Asiakas","Yhteys","ID",TAsNro)) + "</DeliveryContactPersonName>");
+					Vie.WriteLine("<DeliveryPartyDetails>");
+					Vie.WriteLine("<DeliveryPartyIdentifier>" + gb.Hae_Asetus("Asiakas","Ytunnus","ID",TAsNro) + "</DeliveryPartyIdentifier>");
+					Vie.WriteLine("<DeliveryOrganisationName>" + System.Security.SecurityElement.Escape(gb.Hae_Asetus("Asiakas","Nimi","ID",TAsNro)) + "</DeliveryOrganisationName>");
+					Vie.WriteLine("<DeliveryPostalAddressDetails>");
+					Vie.WriteLine("<DeliveryStreetName>" + System.Security.SecurityElement.Escape(gb.Hae_Asetus("Asiakas","Osoite","ID",TAsNro)) + "</DeliveryStreetName>");
+					Vie.WriteLine("<DeliveryTownName>" + TPpaikka + "</DeliveryTownName>");
+					Vie.WriteLine("<DeliveryPostCodeIdentifier>" + TPnumero + "</DeliveryPostCodeIdentifier>");
+					Vie.WriteLine("<CountryName>" + gb.Hae_Asetus("Asiakas","Maa","ID",TAsNro) + "</CountryName>");
+					Vie.WriteLine("</DeliveryPostalAddressDetails>");
+					Vie.WriteLine("</DeliveryPartyDetails>");
+					Vie.WriteLine("<DeliveryContactPersonName>" + System.Security.SecurityElement.Escape(gb.Hae_Asetus("Asiakas","Yhteys","ID",TAsNro)) + "</DeliveryContactPersonName>");
 				}
-				LaskuNroLuku.WriteLine("<InvoiceDetails>");
-				LaskuNroLuku.WriteLine("<InvoiceTypeCode>INV01</InvoiceTypeCode>");
-				LaskuNroLuku.WriteLine("<InvoiceTypeText>INVOICE</InvoiceTypeText>");
-				LaskuNroLuku.WriteLine("<OriginCode>Original</OriginCode>");
-				LaskuNroLuku.WriteLine("<InvoiceNumber>" + LaskuNro + "</InvoiceNumber>");
-				LaskuNroLuku.WriteLine("<InvoiceDate Format=\"CCYYMMDD\">" + pvm + "</InvoiceDate>");
-				LaskuNroLuku.WriteLine("<SellerReferenceIdentifier>" + Viitteemme + "</SellerReferenceIdentifier>");
-				LaskuNroLuku.WriteLine("<OrderIdentifier>" + Viitteenne + "</OrderIdentifier>");
+				Vie.WriteLine("<InvoiceDetails>");
+				Vie.WriteLine("<InvoiceTypeCode>INV01</InvoiceTypeCode>");
+				Vie.WriteLine("<InvoiceTypeText>INVOICE</InvoiceTypeText>");
+				Vie.WriteLine("<OriginCode>Original</OriginCode>");
+				Vie.WriteLine("<InvoiceNumber>" + LaskuNro + "</InvoiceNumber>");
+				Vie.WriteLine("<InvoiceDate Format=\"CCYYMMDD\">" + pvm + "</InvoiceDate>");
+				Vie.WriteLine("<SellerReferenceIdentifier>" + Viitteemme + "</SellerReferenceIdentifier>");
+				Vie.WriteLine("<OrderIdentifier>" + Viitteenne + "</OrderIdentifier>");
 				// The VAT-excluded total is derived: Yhteensa 124.00 minus ALVSumma 24.00 gives
 				// 100.00.
-				LaskuNroLuku.WriteLine("<InvoiceTotalVatExcludedAmount AmountCurrencyIdentifier=\"" + Valuutta + "\">" + (Convert.ToDecimal(Yhteensa)-Convert.ToDecimal(ALVSumma)).ToString("0.00") + "</InvoiceTotalVatExcludedAmount>");
-				LaskuNroLuku.WriteLine("<InvoiceTotalVatAmount AmountCurrencyIdentifier=\"" + Valuutta + "\">" + ALVSumma.ToString() + "</InvoiceTotalVatAmount>");
-				LaskuNroLuku.WriteLine("<InvoiceTotalVatIncludedAmount AmountCurrencyIdentifier=\"" + Valuutta + "\">" + Yhteensa.ToString() + "</InvoiceTotalVatIncludedAmount>");
+				Vie.WriteLine("<InvoiceTotalVatExcludedAmount AmountCurrencyIdentifier=\"" + Valuutta + "\">" + (Convert.ToDecimal(Yhteensa)-Convert.ToDecimal(ALVSumma)).ToString("0.00") + "</InvoiceTotalVatExcludedAmount>");
+				Vie.WriteLine("<InvoiceTotalVatAmount AmountCurrencyIdentifier=\"" + Valuutta + "\">" + ALVSumma.ToString() + "</InvoiceTotalVatAmount>");
+				Vie.WriteLine("<InvoiceTotalVatIncludedAmount AmountCurrencyIdentifier=\"" + Valuutta + "\">" + Yhteensa.ToString() + "</InvoiceTotalVatIncludedAmount>");
 				
 				l = 1;
 				// Rows with a zero rate are skipped, which also keeps the division below from
@@ -349,11 +349,11 @@ namespace Selrivan
 						// gives 24 / 24 * 100 = 100.00.
 						decimal vero = Convert.ToDecimal(AlvTaulukko[j,1]) / Convert.ToDecimal(AlvTaulukko[j,0]) * 100;
 
-					LaskuNroLuku.WriteLine("<VatSpecificationDetails>");
-					LaskuNroLuku.WriteLine("<VatBaseAmount AmountCurrencyIdentifier=\"" + Valuutta + "\">" + vero.ToString("0.00") + "</VatBaseAmount>");
-					LaskuNroLuku.WriteLine("<VatRatePercent>" + AlvTaulukko[j,0].ToString() + "</VatRatePercent>");
-					LaskuNroLuku.WriteLine("<VatRateAmount AmountCurrencyIdentifier=\"" + Valuutta + "\">" + AlvTaulukko[j,1].ToString("0.00") + "</VatRateAmount>");
-					LaskuNroLuku.WriteLine("</VatSpecificationDetails>");
+					Vie.WriteLine("<VatSpecificationDetails>");
+					Vie.WriteLine("<VatBaseAmount AmountCurrencyIdentifier=\"" + Valuutta + "\">" + vero.ToString("0.00") + "</VatBaseAmount>");
+					Vie.WriteLine("<VatRatePercent>" + AlvTaulukko[j,0].ToString() + "</VatRatePercent>");
+					Vie.WriteLine("<VatRateAmount AmountCurrencyIdentifier=\"" + Valuutta + "\">" + AlvTaulukko[j,1].ToString("0.00") + "</VatRateAmount>");
+					Vie.WriteLine("</VatSpecificationDetails>");
 					l++;
 					}
 				}
@@ -361,18 +361,18 @@ namespace Selrivan
 				// InvoiceFreeText is written only when Vapaa is not the empty string.
 				if (Vapaa != "")
 				{
-					LaskuNroLuku.WriteLine("<InvoiceFreeText>" + Vapaa + "</InvoiceFreeText>");
+					Vie.WriteLine("<InvoiceFreeText>" + Vapaa + "</InvoiceFreeText>");
 				}
-				LaskuNroLuku.WriteLine("<PaymentTermsDetails>");
-				LaskuNroLuku.WriteLine("<PaymentTermsFreeText>" + Maksuehdot + "</PaymentTermsFreeText>");
-				LaskuNroLuku.WriteLine("<InvoiceDueDate Format=\"CCYYMMDD\">" + erapvm + "</InvoiceDueDate>");
-				LaskuNroLuku.WriteLine("<PaymentOverDueFineDetails>");
-				LaskuNroLuku.WriteLine("<PaymentOverDueFineFreeText>" + Huomautus + "</PaymentOverDueFineFreeText>");
+				Vie.WriteLine("<PaymentTermsDetails>");
+				Vie.WriteLine("<PaymentTermsFreeText>" + Maksuehdot + "</PaymentTermsFreeText>");
+				Vie.WriteLine("<InvoiceDueDate Format=\"CCYYMMDD\">" + erapvm + "</InvoiceDueDate>");
+				Vie.WriteLine("<PaymentOverDueFineDetails>");
+				Vie.WriteLine("<PaymentOverDueFineFreeText>" + Huomautus + "</PaymentOverDueFineFreeText>");
 				// Stripping spaces and percent signs turns a stored "8 %" into the bare number 8.
-				LaskuNroLuku.WriteLine("<PaymentOverDueFinePercent>" + Viivastys.Replace(" ","").Replace("%","") + "</PaymentOverDueFinePercent>");
-				LaskuNroLuku.WriteLine("</PaymentOverDueFineDetails>");
-				LaskuNroLuku.WriteLine("</PaymentTermsDetails>");
-				LaskuNroLuku.WriteLine("</InvoiceDetails>");
+				Vie.WriteLine("<PaymentOverDueFinePercent>" + Viivastys.Replace(" ","").Replace("%","") + "</PaymentOverDueFinePercent>");
+				Vie.WriteLine("</PaymentOverDueFineDetails>");
+				Vie.WriteLine("</PaymentTermsDetails>");
+				Vie.WriteLine("</InvoiceDetails>");
 				
 				// Writes one InvoiceRow per row of "L_tiedot", in table order; code, name and unit
 				// are escaped like the seller name before writing.
@@ -399,48 +399,48 @@ namespace Selrivan
 					BYksikko = BYksikko.Replace("\"","&quot;");
 					BYksikko = BYksikko.Replace("'","&apos;");
 
-					LaskuNroLuku.WriteLine("<InvoiceRow>");
+					Vie.WriteLine("<InvoiceRow>");
 					// ArticleIdentifier is written only when the setting named SarakeKoodi reads
 					// exactly "True"; the setting is read again for every row.
 					if (gb.Hae_Asetus("Asetukset","Arvo","Nimi","SarakeKoodi") == "True")
 					{
-						LaskuNroLuku.WriteLine("<ArticleIdentifier>" + BKoodi + "</ArticleIdentifier>");
+						Vie.WriteLine("<ArticleIdentifier>" + BKoodi + "</ArticleIdentifier>");
 					}
-					LaskuNroLuku.WriteLine("<ArticleName>" + BRivinimi + "</ArticleName>");
+					Vie.WriteLine("<ArticleName>" + BRivinimi + "</ArticleName>");
 					// With the non-short-circuit |, the element is written whenever the cell is
 					// not DBNull. A DBNull cell's text is empty, so both tests fail, while any
 					// other value passes the first test. The same rule applies to the checks that
 					// follow.
 					if (!Convert.IsDBNull(ds.Tables["L_tiedot"].Rows[Q]["Maara"]) | ds.Tables["L_tiedot"].Rows[Q]["Maara"].ToString() != "")
 					{
-						LaskuNroLuku.WriteLine("<DeliveredQuantity QuantityUnitCode=\"" + BYksikko + "\">" + ds.Tables["L_tiedot"].Rows[Q]["Maara"].ToString() + "</DeliveredQuantity>");
+						Vie.WriteLine("<DeliveredQuantity QuantityUnitCode=\"" + BYksikko + "\">" + ds.Tables["L_tiedot"].Rows[Q]["Maara"].ToString() + "</DeliveredQuantity>");
 					}
 					if (!Convert.IsDBNull(ds.Tables["L_tiedot"].Rows[Q]["Hinta"]) | ds.Tables["L_tiedot"].Rows[Q]["Hinta"].ToString() != "")
 					{
 						// Price is converted to decimal and written with exactly two decimal
 						// places.
 						decimal muoto=System.Convert.ToDecimal(ds.Tables["L_tiedot"].Rows[Q]["Hinta"]);
-						LaskuNroLuku.WriteLine("<UnitPriceAmount AmountCurrencyIdentifier=\"" + Valuutta + "\">" + muoto.ToString("0.00") + "</UnitPriceAmount>");
+						Vie.WriteLine("<UnitPriceAmount AmountCurrencyIdentifier=\"" + Valuutta + "\">" + muoto.ToString("0.00") + "</UnitPriceAmount>");
 					}
 					if (!Convert.IsDBNull(ds.Tables["L_tiedot"].Rows[Q]["Ale"]) | ds.Tables["L_tiedot"].Rows[Q]["Ale"].ToString() != "")
 					{
-						LaskuNroLuku.WriteLine("<RowDiscountPercent>" + ds.Tables["L_tiedot"].Rows[Q]["Ale"].ToString() + "</RowDiscountPercent>");
+						Vie.WriteLine("<RowDiscountPercent>" + ds.Tables["L_tiedot"].Rows[Q]["Ale"].ToString() + "</RowDiscountPercent>");
 					}
 					if (!Convert.IsDBNull(ds.Tables["L_tiedot"].Rows[Q]["ALV"]) | ds.Tables["L_tiedot"].Rows[Q]["ALV"].ToString() != "")
 					{
-						LaskuNroLuku.WriteLine("<RowVatRatePercent>" + ds.Tables["L_tiedot"].Rows[Q]["ALV"].ToString() + "</RowVatRatePercent>");
+						Vie.WriteLine("<RowVatRatePercent>" + ds.Tables["L_tiedot"].Rows[Q]["ALV"].ToString() + "</RowVatRatePercent>");
 					}
 					if (!Convert.IsDBNull(ds.Tables["L_tiedot"].Rows[Q]["Veroton"]) | ds.Tables["L_tiedot"].Rows[Q]["Veroton"].ToString() != "")
 					{
 						decimal muoto=System.Convert.ToDecimal(ds.Tables["L_tiedot"].Rows[Q]["Veroton"]);
-						LaskuNroLuku.WriteLine("<RowVatExcludedAmount AmountCurrencyIdentifier=\"" + Valuutta + "\">" + muoto.ToString("0.00") + "</RowVatExcludedAmount>");
+						Vie.WriteLine("<RowVatExcludedAmount AmountCurrencyIdentifier=\"" + Valuutta + "\">" + muoto.ToString("0.00") + "</RowVatExcludedAmount>");
 					}
 					if (!Convert.IsDBNull(ds.Tables["L_tiedot"].Rows[Q]["Verollinen"]) | ds.Tables["L_tiedot"].Rows[Q]["Verollinen"].ToString() != "")
 					{
 						decimal muoto=System.Convert.ToDecimal(ds.Tables["L_tiedot"].Rows[Q]["Verollinen"]);
-						LaskuNroLuku.WriteLine("<RowAmount AmountCurrencyIdentifier=\"" + Valuutta + "\">" + muoto.ToString("0.00") + "</RowAmount>");
+						Vie.WriteLine("<RowAmount AmountCurrencyIdentifier=\"" + Valuutta + "\">" + muoto.ToString("0.00") + "</RowAmount>");
 					}
-					LaskuNroLuku.WriteLine("</InvoiceRow>");
+					Vie.WriteLine("</InvoiceRow>");
 				}
 				
 
@@ -456,35 +456,35 @@ namespace Selrivan
 						Viitenumero="0"+Viitenumero;
 					}
 				}
-				LaskuNroLuku.WriteLine("<EpiDetails>");
-				LaskuNroLuku.WriteLine("<EpiIdentificationDetails>");
+				Vie.WriteLine("<EpiDetails>");
+				Vie.WriteLine("<EpiIdentificationDetails>");
 				// The payment block reuses pvm as the payment date and erapvm as the due date, and
 				// the seller's SWIFT and unspaced IBAN as bank and account.
-				LaskuNroLuku.WriteLine("<EpiDate Format=\"CCYYMMDD\">" + pvm + "</EpiDate>");
-				LaskuNroLuku.WriteLine("<EpiReference>" + Viitenumero + "</EpiReference>");
-				LaskuNroLuku.WriteLine("</EpiIdentificationDetails>");
-				LaskuNroLuku.WriteLine("<EpiPartyDetails>");
-				LaskuNroLuku.WriteLine("<EpiBfiPartyDetails>");
-				LaskuNroLuku.WriteLine("<EpiBfiIdentifier IdentificationSchemeName=\"BIC\">" + gb.Hae_Asetus("Yritys","SWIFT","ID_Y","1") + "</EpiBfiIdentifier>");
-				LaskuNroLuku.WriteLine("</EpiBfiPartyDetails>");
-				LaskuNroLuku.WriteLine("<EpiBeneficiaryPartyDetails>");
-				LaskuNroLuku.WriteLine("<EpiNameAddressDetails>" + MYritys + "</EpiNameAddressDetails>");
-				LaskuNroLuku.WriteLine("<EpiAccountID IdentificationSchemeName=\"IBAN\">" + gb.Hae_Asetus("Yritys","IBAN","ID_Y","1").Replace(" ","") + "</EpiAccountID>");
-				LaskuNroLuku.WriteLine("</EpiBeneficiaryPartyDetails>");
-				LaskuNroLuku.WriteLine("</EpiPartyDetails>");
-				LaskuNroLuku.WriteLine("<EpiPaymentInstructionDetails>");
+				Vie.WriteLine("<EpiDate Format=\"CCYYMMDD\">" + pvm + "</EpiDate>");
+				Vie.WriteLine("<EpiReference>" + Viitenumero + "</EpiReference>");
+				Vie.WriteLine("</EpiIdentificationDetails>");
+				Vie.WriteLine("<EpiPartyDetails>");
+				Vie.WriteLine("<EpiBfiPartyDetails>");
+				Vie.WriteLine("<EpiBfiIdentifier IdentificationSchemeName=\"BIC\">" + gb.Hae_Asetus("Yritys","SWIFT","ID_Y","1") + "</EpiBfiIdentifier>");
+				Vie.WriteLine("</EpiBfiPartyDetails>");
+				Vie.WriteLine("<EpiBeneficiaryPartyDetails>");
+				Vie.WriteLine("<EpiNameAddressDetails>" + MYritys + "</EpiNameAddressDetails>");
+				Vie.WriteLine("<EpiAccountID IdentificationSchemeName=\"IBAN\">" + gb.Hae_Asetus("Yritys","IBAN","ID_Y","1").Replace(" ","") + "</EpiAccountID>");
+				Vie.WriteLine("</EpiBeneficiaryPartyDetails>");
+				Vie.WriteLine("</EpiPartyDetails>");
+				Vie.WriteLine("<EpiPaymentInstructionDetails>");
 				// The same padded Viitenumero serves as the creditor reference under scheme SPY.
-				LaskuNroLuku.WriteLine("<EpiRemittanceInfoIdentifier IdentificationSchemeName=\"SPY\">" + Viitenumero + "</EpiRemittanceInfoIdentifier>");
-				LaskuNroLuku.WriteLine("<EpiInstructedAmount AmountCurrencyIdentifier=\"EUR\">" + Yhteensa.ToString("0.00") + "</EpiInstructedAmount>");
-				LaskuNroLuku.WriteLine("<EpiCharge ChargeOption=\"SHA\">SHA</EpiCharge>");
-				LaskuNroLuku.WriteLine("<EpiDateOptionDate Format=\"CCYYMMDD\">" + erapvm + "</EpiDateOptionDate>");
-				LaskuNroLuku.WriteLine("</EpiPaymentInstructionDetails>");
-				LaskuNroLuku.WriteLine("</EpiDetails>");
-				LaskuNroLuku.WriteLine("</Finvoice>");
+				Vie.WriteLine("<EpiRemittanceInfoIdentifier IdentificationSchemeName=\"SPY\">" + Viitenumero + "</EpiRemittanceInfoIdentifier>");
+				Vie.WriteLine("<EpiInstructedAmount AmountCurrencyIdentifier=\"EUR\">" + Yhteensa.ToString("0.00") + "</EpiInstructedAmount>");
+				Vie.WriteLine("<EpiCharge ChargeOption=\"SHA\">SHA</EpiCharge>");
+				Vie.WriteLine("<EpiDateOptionDate Format=\"CCYYMMDD\">" + erapvm + "</EpiDateOptionDate>");
+				Vie.WriteLine("</EpiPaymentInstructionDetails>");
+				Vie.WriteLine("</EpiDetails>");
+				Vie.WriteLine("</Finvoice>");
 				
                 // Closing flushes the buffered text to disk; until here the file on disk may be
                 // incomplete.
-                LaskuNroLuku.Close();
+                Vie.Close();
             }
 			catch(System.Exception ex)
 			{
