@@ -1479,11 +1479,11 @@ namespace Selrivan
 
                 {
 
-                    StreamReader Vie = new StreamReader(openFileDialog1.FileName, Encoding.Default);
+                    StreamReader Lue = new StreamReader(openFileDialog1.FileName, Encoding.Default);
 
-                    Str = Vie.ReadToEnd();
+                    Str = Lue.ReadToEnd();
 
-                    Vie.Close();
+                    Lue.Close();
 
                 }
 
