@@ -108,10 +108,10 @@ namespace Selrivan
 
             if (result == DialogResult.Yes)
             {
-                // The copy overwrites the current file, or puts one where it is missing. The old
-                // file is not deleted first, so a copy that throws (the current file chosen
-                // itself, for one) leaves it as it was.
-                File.Copy(TiedostoNimi, TietokantaPolku, true);
+                // The backup is read whole before the current file is overwritten (or made where it
+                // is missing), so the current file chosen itself keeps its data; under Mono an
+                // overwriting File.Copy of a file onto itself empties it before it throws.
+                File.WriteAllBytes(TietokantaPolku, File.ReadAllBytes(TiedostoNimi));
                 // Runs after the copy; the Versio value that gb.Hae_Asetus returns is passed to
                 // UpdateDB3.
                 String Versio = gb.Hae_Asetus("Asetukset", "Arvo", "Nimi", "Versio");

@@ -151,9 +151,9 @@ namespace Selrivan.Tests
             });
             using (new Viestit())
             {
-                // The current file chosen as the backup: the copy fails and the file stays.
-                Assert.NotNull(Record.Exception(() => palauta.PalautaVarmuus(nykyinen)));
-                Assert.True(File.Exists(nykyinen));
+                // The current file chosen as the backup keeps its data.
+                palauta.PalautaVarmuus(nykyinen);
+                Assert.Equal("Käteisasiakas", new Global().Hae_Asetus("Asiakas", "Nimi", "ID", "1"));
 
                 File.Delete(nykyinen);
                 palauta.PalautaVarmuus(kopio);
