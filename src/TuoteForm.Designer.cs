@@ -643,6 +643,7 @@ namespace Selrivan
 			this.dataGridView1.CellValidated +=  new System.Windows.Forms.DataGridViewCellEventHandler( this.dataGridView1_CellValidated );
 			this.dataGridView1.CellValidating +=  new System.Windows.Forms.DataGridViewCellValidatingEventHandler( this.dataGridView1_CellValidating );
 			this.dataGridView1.DataError +=  new System.Windows.Forms.DataGridViewDataErrorEventHandler( this.dataGridView1_DataError );
+			this.dataGridView1.EditingControlShowing +=  new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler( this.dataGridView1_EditingControlShowing );
 			//
 			// ID_T
 			//

@@ -861,6 +861,27 @@ namespace Selrivan
 				// Grid data errors, such as a value that does not fit the bound column, are
 				// swallowed instead of being raised.
 				anError.ThrowException = false;
+				// Mono parses a group list's blank choice with the column's number converter, which
+				// fails and keeps the cell in edit; .NET stores DBNull for it. The row's earlier
+				// edits are ended first, as Mono's CancelEdit would drop them, and the blank is stored.
+				if((anError.Context & DataGridViewDataErrorContexts.Commit) != 0 && dataGridView1.CurrentCell is DataGridViewComboBoxCell
+				   && dataGridView1.CurrentCell.EditedFormattedValue.ToString() == "")
+				{
+					bindingSource1.EndEdit();
+					dataGridView1.CancelEdit();
+					dataGridView1.CurrentCell.Value = DBNull.Value;
+					dataGridView1_CellEndEdit(sender, new DataGridViewCellEventArgs(anError.ColumnIndex, anError.RowIndex));
+				}
+		}
+		
+		void dataGridView1_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+		{
+				// Mono opens a group list on its blank choice; the row's own group is marked, as .NET does.
+				ComboBox lista = e.Control as ComboBox;
+				if(lista != null)
+				{
+					lista.SelectedValue = dataGridView1.CurrentCell.Value;
+				}
 		}
 		
 	//****************************

@@ -128,14 +128,21 @@ namespace Selrivan.Tests
                 Viestit.Vastaa<PrintPreviewDialog>(esikatselu => esikatselu.Close());
                 AsiakasTests.Osa<ToolStripButton>(tuote, "tsbtnEsikatsele").PerformClick();
                 Assert.True(tuote.ActiveControl.Focused);
+
+                // The saved group is marked in the opened list; its blank choice clears the group
+                // (under Mono the list opened on the blank, and the blank never left the edit).
+                grid.CurrentCell = grid.Rows[0].Cells["RyhmaNro"];
+                grid.BeginEdit(true);
+                ComboBox lista = (ComboBox)grid.EditingControl;
+                Assert.Equal("30", lista.Text);
+                lista.SelectedIndex = 0;
+                grid.CurrentCell = grid.Rows[0].Cells["Koodi"];
+                Assert.False(grid.IsCurrentCellInEditMode);
+                AsiakasTests.Osa<ToolStripButton>(tuote, "tsbtnTallenna").PerformClick();
+                AsiakasTests.Osa<Button>(tuote, "btnKaikki").PerformClick();
             }
             tuote.Close();
-
-            using (SQLiteConnection cn = new SQLiteConnection(gb.dbYhteys()))
-            {
-                cn.Open();
-                Assert.Equal(30L, new SQLiteCommand("SELECT Ryhma.RyhmaNro FROM TuoteR JOIN Ryhma ON TuoteR.RyhmaID = Ryhma.IDR WHERE Koodi = 'R1'", cn).ExecuteScalar());
-            }
+            Assert.Equal("tyhjä", gb.Hae_Asetus("TuoteR", "IFNULL(RyhmaID, 'tyhjä')", "Koodi", "R1"));
         }
 
         [Fact]
