@@ -312,12 +312,12 @@ namespace Selrivan
 			transaction.Commit();
 			Con.Close();
 
-			Invoke((MethodInvoker)delegate { MessageBox.Show("Tuotteiden tuonti tietokantaan onnistui."); Close(); });
+			Invoke((MethodInvoker)delegate { MessageBox.Show("Tuotteiden tuonti tietokantaan onnistui."); btnPeruuta.Enabled=true; Close(); });
 			}
 			catch(Exception Exc) when (!(Exc is System.Threading.ThreadAbortException))
 			{
 				Con.Close();
-				Invoke((MethodInvoker)delegate { MessageBox.Show(Exc.Message + Exc.StackTrace + " " ,"Virhe (Tuo tuoterekisteriin)"); Close(); });
+				Invoke((MethodInvoker)delegate { MessageBox.Show(Exc.Message + Exc.StackTrace + " " ,"Virhe (Tuo tuoterekisteriin)"); btnPeruuta.Enabled=true; Close(); });
 			}
 		}
 
@@ -341,9 +341,10 @@ namespace Selrivan
 				{
 					progressBar1.Maximum=ds.Tables["Tuote"].Rows.Count;
 					// The save runs off the UI thread so the pause, resume and stop buttons stay
-					// clickable.
+					// clickable. Peruuta is off, and the form stays open, until the save has ended.
 					t = new System.Threading.Thread(new System.Threading.ThreadStart(TallennaTuote)); 
 					t.Name="Tuotteiden_vienti";
+					btnPeruuta.Enabled=false;
 					t.Start();
 				}
 				else//asiakas
@@ -387,6 +388,12 @@ namespace Selrivan
 		private void BtnPeruutaClick(object sender, System.EventArgs e)
 		{
 			Close();
+		}
+
+		private void TuotekstiFormClosing(object sender, FormClosingEventArgs e)
+		{
+			// While the product save runs (Peruuta off) the form stays; the save closes it.
+			e.Cancel = !btnPeruuta.Enabled;
 		}
 
 		private void ListView2SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1042,6 +1049,7 @@ namespace Selrivan
 			{
 				t.Abort();
 				Con.Close();//avattu kun vietiin tuotteet kantaan
+				btnPeruuta.Enabled=true;
 				Close();
 			}
 			catch(Exception Exc)
@@ -1611,6 +1619,7 @@ namespace Selrivan
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Tuo tuoterekisteriin";
 			this.Load += new System.EventHandler(this.TuotekstiLoad);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TuotekstiFormClosing);
 			((System.ComponentModel.ISupportInitialize)(this.dataGrid1)).EndInit();
 			this.groupBox1.ResumeLayout(false);
 			this.groupBox1.PerformLayout();

@@ -108,7 +108,10 @@ namespace Selrivan.Tests
             {
                 AsiakasTests.Osa<Button>(tuonti, "btnMuunna").PerformClick();
                 AsiakasTests.Osa<Button>(tuonti, "btnTuo").PerformClick();
-                // The save goes on on its own thread with the form open, which closes after it.
+                // The save goes on on its own thread with the form open, which closes after it;
+                // Peruuta and closing wait for it (the save cannot end before the loop below).
+                AsiakasTests.Osa<Button>(tuonti, "btnPeruuta").PerformClick();
+                tuonti.Close();
                 Assert.False(tuonti.IsDisposed);
                 System.DateTime raja = System.DateTime.Now.AddSeconds(30);
                 while (!tuonti.IsDisposed && System.DateTime.Now < raja)
