@@ -282,7 +282,10 @@ namespace Selrivan
 			Invoke((MethodInvoker)delegate { progressBar1.Maximum=ds.Tables["Tuote"].Rows.Count; });
 			
 			Con.Open();
-			SQLiteCommand command = new SQLiteCommand();
+			// The command is disposed as the block is left, also on an error or on Lopeta's abort:
+			// while it lives, a closed connection keeps its transaction and the database locked.
+			using(SQLiteCommand command = new SQLiteCommand())
+			{
 			command.Connection=Con;
 			// One parameterised command is reused for all rows, with the values bound per row
 			// below.
@@ -310,6 +313,7 @@ namespace Selrivan
 			// Commit runs once after the last row; if an insert throws first, it is never reached,
 			// and closing the connection below rolls the rows back.
 			transaction.Commit();
+			}
 			Con.Close();
 
 			Invoke((MethodInvoker)delegate { MessageBox.Show("Tuotteiden tuonti tietokantaan onnistui."); btnPeruuta.Enabled=true; Close(); });
@@ -1041,13 +1045,15 @@ namespace Selrivan
 
 		/// <summary>
 		/// Aborts TallennaTuote; if it is still in its loop, Commit is never reached. Con is closed
-		/// here because the worker thread opened it.
+		/// here because the worker thread opened it, once the thread has ended and disposed its
+		/// command, so the close rolls the rows back.
 		/// </summary>
 		private void BtnTLopetaClick(object sender, System.EventArgs e)
 		{
 			try
 			{
 				t.Abort();
+				t.Join();
 				Con.Close();//avattu kun vietiin tuotteet kantaan
 				btnPeruuta.Enabled=true;
 				Close();

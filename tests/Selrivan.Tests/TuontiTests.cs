@@ -1,5 +1,6 @@
 extern alias Selrivan;
 using System.Data;
+using System.Data.SQLite;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -93,18 +94,21 @@ namespace Selrivan.Tests
             });
         }
 
-        [Fact]
-        public void TuotteetTallentuvatTaulukostaJaLomakeSulkeutuuTallennuksenJalkeen()
+        /// <summary>
+        /// Imports the sheet through the form as a user does, with Peruuta and closing tried
+        /// while the save runs, and returns the titles of the boxes answered; auki runs while each
+        /// box is open.
+        /// </summary>
+        static System.Collections.Generic.List<string> Tuo(string taulukko, System.Action auki = null)
         {
-            Tietokanta.Uusi();
             tuoteksti tuonti = new tuoteksti();
             tuonti.Kohde = 0;
-            Valitse(tuonti, Tyokirja());
+            Valitse(tuonti, taulukko);
             tuonti.Show();
             AsiakasTests.Osa<ComboBox>(tuonti, "cbxKoodi").Text = "F1";
             AsiakasTests.Osa<ComboBox>(tuonti, "cbxNimike").Text = "F2";
             AsiakasTests.Osa<ComboBox>(tuonti, "cbxHinta").Text = "F3";
-            using (new Viestit())
+            using (Viestit viestit = new Viestit { Auki = auki })
             {
                 AsiakasTests.Osa<Button>(tuonti, "btnMuunna").PerformClick();
                 AsiakasTests.Osa<Button>(tuonti, "btnTuo").PerformClick();
@@ -118,15 +122,53 @@ namespace Selrivan.Tests
                 {
                     Application.DoEvents();
                 }
+                Assert.True(tuonti.IsDisposed);
+                return viestit.Otsikot;
             }
-            Assert.True(tuonti.IsDisposed);
+        }
+
+        static void Kirjoita(string sql)
+        {
+            using (SQLiteConnection yhteys = new SQLiteConnection(new Global().dbYhteys()))
+            {
+                yhteys.Open();
+                new SQLiteCommand(sql, yhteys).ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void TuotteetTallentuvatTaulukostaJaLomakeSulkeutuuTallennuksenJalkeen()
+        {
+            Tietokanta.Uusi();
+            string taulukko = Tyokirja();
+            Tuo(taulukko);
 
             // The sheet's header row is a row too (HDR=No).
             DataTable tuotteet = new DataTable();
-            new System.Data.SQLite.SQLiteDataAdapter("SELECT Koodi, Nimike, Hinta FROM TuoteR ORDER BY ID_T", new Global().dbYhteys()).Fill(tuotteet);
+            new SQLiteDataAdapter("SELECT Koodi, Nimike, Hinta FROM TuoteR ORDER BY ID_T", new Global().dbYhteys()).Fill(tuotteet);
             Assert.Equal(3, tuotteet.Rows.Count);
             Assert.Equal(new object[] { "A1", "Ruuvi", 12.5 }, tuotteet.Rows[1].ItemArray);
             Assert.Equal(new object[] { "B2", System.DBNull.Value, 3.0 }, tuotteet.Rows[2].ItemArray);
+
+            // A save that fails midway (B2 refused after the header row and A1) saves none of
+            // the sheet's rows, and the database is free for a write while the error is shown.
+            Kirjoita("CREATE TRIGGER Esto BEFORE INSERT ON TuoteR WHEN NEW.Koodi = 'B2' BEGIN SELECT RAISE(ABORT, 'esto'); END");
+            string lukko = null;
+            Assert.Equal(new[] { "", "Virhe (Tuo tuoterekisteriin)" }, Tuo(taulukko, () =>
+            {
+                try
+                {
+                    Kirjoita("DELETE FROM TuoteR WHERE 0");
+                }
+                catch (SQLiteException ex)
+                {
+                    lukko = ex.Message;
+                }
+            }));
+            Assert.Null(lukko);
+            tuotteet.Clear();
+            new SQLiteDataAdapter("SELECT Koodi, Nimike, Hinta FROM TuoteR ORDER BY ID_T", new Global().dbYhteys()).Fill(tuotteet);
+            Assert.Equal(3, tuotteet.Rows.Count);
         }
     }
 }

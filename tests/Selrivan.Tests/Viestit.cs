@@ -11,6 +11,8 @@ namespace Selrivan.Tests
     {
         readonly Timer ajastin = new Timer();
         public readonly System.Collections.Generic.List<string> Otsikot = new System.Collections.Generic.List<string>();
+        /// <summary>Run while each box is open, before it is answered.</summary>
+        public Action Auki;
 
         public Viestit()
         {
@@ -22,6 +24,7 @@ namespace Selrivan.Tests
                     if (f.GetType().Name == "MessageBoxForm")
                     {
                         Otsikot.Add(f.Text);
+                        if (Auki != null) Auki();
                         foreach (Control c in f.Controls)
                         {
                             if (c is Button)
