@@ -127,6 +127,9 @@ namespace Selrivan.Tests
             }
         }
 
+        /// <summary>
+        /// Runs one write on a connection of its own, as another program would.
+        /// </summary>
         static void Kirjoita(string sql)
         {
             using (SQLiteConnection yhteys = new SQLiteConnection(new Global().dbYhteys()))
